@@ -1,5 +1,4 @@
 using System.Drawing;
-using MapViewerV2.Generic_Functions;
 
 namespace MapViewerV2.Game_Entities
 {

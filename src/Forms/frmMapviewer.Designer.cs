@@ -1,9 +1,8 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using MapViewerV2.Core;
 using MapViewerV2.General;
-using MapViewerV2.Properties;
 
 namespace MapViewerV2.Forms
 {

@@ -2,10 +2,8 @@
 
   using System.Windows.Forms;
 
-  using MyHelper;
   using MapViewerV2.DatabaseCommon;
   using MapViewerV2.MapFunctions;
-  using MapViewerV2.CommonTypes;
   using MapViewerV2.Forms.CharTools;
   using MapViewerV2.General;
   using MapViewerV2.Forms.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MapViewerV2.DatabaseCommon;
-using MapViewerV2.DatabaseCommon.Database;
+using static MapViewerV2.DatabaseCommon.Database;
 using System.Data;
 using MapViewerV2.General;
 using MapViewerV2.Game_Entities;

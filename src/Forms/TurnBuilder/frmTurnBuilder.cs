@@ -1949,7 +1949,7 @@ namespace MapViewerV2.Forms.TurnBuilder
             bool headerTemplateLoaded = false;
 
             // Ask user for input if he wants to reload information and lose previous data.
-            if (MapViewerV2.General.ClassMessages.showYesNo(
+            if (ClassMessages.showYesNo(
                 "Loading this file will override the order template, do you want to continue?", 
                 "Loading prepared orders") == DialogResult.No)
             {
@@ -2081,7 +2081,7 @@ namespace MapViewerV2.Forms.TurnBuilder
 
                                     if (this.lblFactionName.Text.ToLower().Trim().IndexOf("[" + readFactionInStance + "]") < 0)
                                     {
-                                        MapViewerV2.General.ClassMessages.showError("Faction does not match the one being prepared, operation aborted.");
+                                        ClassMessages.showError("Faction does not match the one being prepared, operation aborted.");
                                         return;
                                     }
 
@@ -2156,7 +2156,7 @@ namespace MapViewerV2.Forms.TurnBuilder
             string lastLine = string.Empty;
 
             // Ask user for input if he wants to reload information and lose previous data.
-            if (MapViewerV2.General.ClassMessages.showYesNo(
+            if (ClassMessages.showYesNo(
                 "Loading this file will override the order template, do you want to continue?", 
                 "Loading prepared orders") == DialogResult.No)
             {
@@ -2396,13 +2396,13 @@ namespace MapViewerV2.Forms.TurnBuilder
                         }
                     }
 
-                    MapViewerV2.General.ClassMessages.showInfo("File \n[" + oFile.FileName + "]\nsaved sucessfully", "Save order file");
+                    ClassMessages.showInfo("File \n[" + oFile.FileName + "]\nsaved sucessfully", "Save order file");
                     this.saveSate = true;
                 }
                 else
                 {
                     // Validate if user really wanted to exit
-                    if (MapViewerV2.General.ClassMessages.showYesNo("Discard changes to the orders file?", "Orders") == DialogResult.Yes)
+                    if (ClassMessages.showYesNo("Discard changes to the orders file?", "Orders") == DialogResult.Yes)
                     {
                         this.saveSate = true;
                     }
@@ -2444,7 +2444,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                             su.WriteLine(orderLine);
                         }
                     }
-                    MapViewerV2.General.ClassMessages.showInfo("File \n[" + oFile.FileName + "]\nsaved sucessfully", "Save order file");
+                    ClassMessages.showInfo("File \n[" + oFile.FileName + "]\nsaved sucessfully", "Save order file");
                 }
             }
         }
@@ -2536,7 +2536,7 @@ namespace MapViewerV2.Forms.TurnBuilder
         {
             if (!this.saveSate)
             {
-                if (MapViewerV2.General.ClassMessages.showYesNo("There are unsaved changes to the orders file, save now?", "Save orders file") == DialogResult.Yes)
+                if (ClassMessages.showYesNo("There are unsaved changes to the orders file, save now?", "Save orders file") == DialogResult.Yes)
                 {
                     this.saveOrdersToFileToolStripMenuItem_Click(sender, e);
                 }

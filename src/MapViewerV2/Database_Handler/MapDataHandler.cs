@@ -760,7 +760,7 @@ namespace MapViewerV2.DatabaseHandler
 									marketTransaction.itemName = row21.ItemsRow.ItemName;
 									marketTransaction.itemWeight = row21.ItemsRow.ItemWeight;
 									marketTransaction.LocalID = row21.LocalsRow.LocalNumber;
-									marketTransaction.transactionType = ((!row21.TransactionType.Equals("B")) ? clsTransactionTypes.enumTransactionTypes.Sell : clsTransactionTypes.enumTransactionTypes.Buy);
+									marketTransaction.transactionType = ((!row21.TransactionType.Equals("B")) ? clsTransactionTypes.enumTransactionTypes.transactionTypeSell : clsTransactionTypes.enumTransactionTypes.transactionTypeBuy);
 									marketTransaction.transCost = row21.TransactionCost;
 									marketTransaction.transQuantity = row21.TransactionQuantity;
 									marketTransaction.turnNo = (row21.IsTurnIDUpdateNull() ? 0 : row21.TurnIDUpdate);

@@ -10,7 +10,6 @@ using MapViewerV2.DatabaseHandler;
 using MapViewerV2.DatabaseCommon;
 using MapViewerV2.Forms.Generic;
 using MapViewerV2.Forms.CharTools;
-using MapViewerV2.MessageHandler;
 using MapViewerV2.Forms.Data;
 using MapViewerV2.Forms.Alliances;
 using MapViewerV2.Forms.TestPrimes;

@@ -5,10 +5,7 @@ using System.IO;
 using MapViewerV2.DatabaseCommon;
 using MapViewerV2.MapFunctions;
 using MapViewerV2.General;
-using MapViewerV2.Forms.Characters;
-using MapViewerV2.Forms.Territory;
 using MapViewerV2.Forms.Generic;
-using MapViewerV2.MapFunctions.MapModes;
 using System.Diagnostics;
 using MapViewerV2.DatabaseHandler;
 

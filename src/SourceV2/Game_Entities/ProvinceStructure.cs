@@ -2,7 +2,7 @@ using System;
 
 namespace MapViewerV2.Game_Entities
 {
-    public class ProvinceStructure
+    public class ProvinceStructure : IDisposable
     {
         public string provinceNumber = "", provinceName = "", provinceTerrain = "",
                provinceCivLevel = "", provinceContinent = "", provinceUp = "",
@@ -22,6 +22,10 @@ namespace MapViewerV2.Game_Entities
                 return true; 
             }
             return false;
+        }
+
+        public void Dispose()
+        {
         }
 
     }

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using MapViewerV2.Forms.Generic;
 using MapViewerV2.Forms;
 using MapViewerV2.MapFunctions;
-using MapViewerV2.Forms.PrintingControl;
 using MapViewerV2.Forms.MapTools;
 using System.IO.Compression;
 using System.Linq;
-using MapViewerV2.DatabaseCommon.MainDatabaseDataSetTableAdapters;
 using MapViewerV2.DatabaseCommon;
 
 namespace MapViewerV2.Forms

@@ -222,15 +222,15 @@ namespace MapViewerV2.ReportParser
                                             reportStruct.currentReportFaction.factionID,
                                             reportStruct.currentReportFaction.turnNo))
                                         {
-                                            DialogResult objResult = ClassMessages.showYesNoCancel(
+                                            DialogResult objReparse = ClassMessages.showYesNoCancel(
                                                 fileNameToOpen + Environment.NewLine +
                                                 " has already been processed, please select \n YES to parse again, NO to ignore this report.", "Report Parser");
 
-                                            if (objResult == DialogResult.No)
+                                            if (objReparse == DialogResult.No)
                                             {
                                                 break;
                                             }
-                                            else if (objResult == DialogResult.Cancel)
+                                            else if (objReparse == DialogResult.Cancel)
                                             {
                                                 if (ClassMessages.showYesNo("Are you sure you want to cancel and discard parsed information?", "Abort parsing operation") == DialogResult.Yes)
                                                     return;
@@ -1681,8 +1681,8 @@ namespace MapViewerV2.ReportParser
                 {
                     if (newStr.Trim().IndexOf("buy") == 0 || newStr.Trim().IndexOf("sell") == 0)
                     {
-                        cmt.transactionType = (newStr.IndexOf("buy") >= 0) ? MapViewerV2.Game_Entities.clsTransactionTypes.enumTransactionTypes.buy :
-                            MapViewerV2.Game_Entities.clsTransactionTypes.enumTransactionTypes.sell;
+                        cmt.transactionType = (newStr.IndexOf("buy") >= 0) ? MapViewerV2.Game_Entities.clsTransactionTypes.enumTransactionTypes.transactionTypeBuy :
+                            MapViewerV2.Game_Entities.clsTransactionTypes.enumTransactionTypes.transactionTypeSell;
                         itemId = newStr.Split('[')[1].Trim();
                         itemId = itemId.Split(']')[0].Trim();
                         cmt.itemID = itemId;
