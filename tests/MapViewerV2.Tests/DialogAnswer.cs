@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace MapViewerV2.Tests
+{
+    // answers the dialogs that a job opens, as a user would: a file dialog gets the path typed into its
+    // file-name box and its Open/Save button clicked; a message box gets the button with the given text clicked
+    public static class DialogAnswer
+    {
+        // runs the action; each dialog it shows takes the next answer (a path, or a button text such as "Yes")
+        public static int Run(Action action, params string[] answers)
+        {
+            int next = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible &&
+                    (f.GetType().Name == "DialogForm" || f.GetType().Name == "MessageBoxForm"));
+                if (dialog == null || next >= answers.Length)
+                {
+                    return;
+                }
+                string answer = answers[next++];
+                var controls = allControls(dialog).ToList();
+                if (dialog.GetType().Name == "DialogForm")
+                {
+                    var nameBox = controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First();
+                    nameBox.Text = answer;
+                    answer = controls.OfType<Button>().Any(b => b.Text.Contains("Save")) ? "Save" : "Open";
+                }
+                Button button = controls.OfType<Button>().First(b => b.Text.Replace("&", "").Contains(answer));
+                button.PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return next;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> allControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in allControls(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+    }
+}
