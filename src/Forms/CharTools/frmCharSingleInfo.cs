@@ -23,7 +23,7 @@ namespace MapViewerV2.Forms.CharTools
             if (currentChar == null)
             {
                 if (verboseMessages) ClassMessages.showError("Please provide a valid province or location identifier.");
-                this.Close();
+                this.Load += delegate { this.Close(); };
                 return;
             }
             #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Windows.Forms;
 using MapViewerV2.Game_Entities;
 
 namespace MapViewerV2.DatabaseCommon
@@ -12,9 +11,9 @@ namespace MapViewerV2.DatabaseCommon
         static readonly string[] impassables = { "NorthImpassable", "SouthImpassable", "EastImpassable", "WestImpassable", "UpImpassable", "downImpassable" };
         static readonly string[] continentColours = { "Khaki", "YellowGreen", "Tan", "DarkSeaGreen", "Goldenrod", "RosyBrown", "Peru", "OliveDrab" };
         // event types the noble tools filter on, by the first key word a log line holds
-        static readonly string[,] eventTypes = { { "vision", "Vision/Scry" }, { "scry", "Vision/Scry" }, { "arrival at", "Quest" }, { "jump to", "Quest" },
+        static readonly string[,] eventTypes = { { "stud", "Character" }, { "vision", "Vision/Scry" }, { "scry", "Vision/Scry" }, { "arrival at", "Quest" }, { "jump to", "Quest" },
             { "quest", "Quest" }, { "buy", "Trade" }, { "sell", "Trade" }, { "garrison", "Garrison" }, { "explore", "Explore" }, { "found", "Explore" },
-            { "produced", "Produced" }, { "collected", "Produced" }, { "caught", "Produced" }, { "stud", "Character" }, { "learn", "Character" }, { "pledge", "Character" } };
+            { "produced", "Produced" }, { "collected", "Produced" }, { "caught", "Produced" }, { "learn", "Character" }, { "pledge", "Character" } };
 
         public Database DatabaseObjects { get; private set; }
         public string databaseName { get; private set; }
@@ -37,10 +36,10 @@ namespace MapViewerV2.DatabaseCommon
             }
         }
 
-        // a new map: the template's base data under a new file name
+        // a new map: the template's base data (Resources beside the program) under a new file name
         public void getNewConnection()
         {
-            string template = Path.Combine(Application.StartupPath, "Resources", "templateDatabase.xml");
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "templateDatabase.xml");
             DatabaseObjects.Clear();
             if (File.Exists(template))
             {

@@ -29,9 +29,9 @@ namespace MapViewerV2.Forms.CharTools
                 }
                 filteredEvents.Rows.Add(knownEvent.CharacterID, knownEvent.EventTurn, knownEvent.EventType, knownEvent.EventLineText);
             }
-            dataCharacterEvents.DataSource = filteredEvents;
             dataCharacterEvents.Columns[0].DataPropertyName = "EventTurn";
             dataCharacterEvents.Columns[1].DataPropertyName = "EventLineText";
+            dataCharacterEvents.DataSource = filteredEvents;
             dataCharacterEvents.Columns[0].HeaderText = "Turn";
             dataCharacterEvents.Columns[1].HeaderText = "Event description";
             lstTypes.SelectedIndex = -1;

@@ -179,6 +179,7 @@ namespace MapViewerV2.Forms.Generic
 
         void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            foreach (DataGridView grid in new[] { dataGridView1, dataGridView2, dataGridView3, dataGridView4, dataGridView5, dataGridView6 }) grid.EndEdit();
             mainDBSearch.saveDatabase(isTemplateDataBase);
             this.Close();
         }
