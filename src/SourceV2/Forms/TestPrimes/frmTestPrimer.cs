@@ -85,6 +85,7 @@ namespace MapViewerV2.Forms.TestPrimes
 
         private void runTest2()
         {
+            testProv = null;
             xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '71'")[0];
             yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'BQ'")[0];
 
@@ -136,6 +137,7 @@ namespace MapViewerV2.Forms.TestPrimes
 
         private void runTest3()
         {
+            testProv = null;
             xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '61'")[0];
             yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'CF'")[0];
 
