@@ -1116,7 +1116,6 @@ namespace MapViewerV2.Forms
             this.mainMenuStrip.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
             this.mainMenuStrip.AutoSize = false;
-            this.mainMenuStrip.BackColor = System.Drawing.Color.Transparent;
             this.mainMenuStrip.Dock = DockStyle.None;
             this.mainMenuStrip.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.mainMenuStrip.GripStyle = ToolStripGripStyle.Visible;

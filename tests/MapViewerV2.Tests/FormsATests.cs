@@ -191,7 +191,7 @@ namespace MapViewerV2.Tests
         [Fact]
         public void TemplateCopyOpensAsANewMap()
         {
-            string template = Path.Combine(Application.StartupPath, "Resources", "testtemplateDatabase.xml");
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "testtemplateDatabase.xml");
             string newMap = Path.Combine(Path.GetTempPath(), "formsA-newmap.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(template));
             makeMap().DatabaseObjects.WriteXml(template);

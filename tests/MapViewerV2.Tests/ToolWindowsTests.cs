@@ -8,10 +8,13 @@ using System.Windows.Forms;
 using MapViewerV2.DatabaseCommon;
 using MapViewerV2.Forms;
 using MapViewerV2.Forms.CharTools;
+using MapViewerV2.Forms.CombateSimulatorFight;
 using MapViewerV2.Forms.Generic;
+using MapViewerV2.Forms.MapTools;
 using MapViewerV2.Forms.TestPrimes;
 using MapViewerV2.Game_Entities;
 using MapViewerV2.General;
+using MapViewerV2.MapFunctions;
 using Xunit;
 
 namespace MapViewerV2.Tests
@@ -101,6 +104,13 @@ namespace MapViewerV2.Tests
             Point p = c.PointToScreen(new Point(5, 5));
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(c, new object[] { Message.Create(c.Handle, 0x7B, c.Handle, (IntPtr)((p.Y << 16) | p.X)) });
+        }
+
+        // the user moves, presses or lets go the mouse at that point of the control
+        private static void mouse(Control c, string what, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
         [Fact]
@@ -253,6 +263,94 @@ namespace MapViewerV2.Tests
                 get<ToolStripMenuItem>(frm, "toolStripMenuItem1").PerformClick();
                 Assert.Equal(new[] { "Prime 2 : BQ71 FAIL : Garrison set and safe heaven", "Prime 3 : CF61 VALID : Garrison set and second temple destroyed" },
                     get<ListBox>(frm, "listBox1").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void WorldsListsTheRealmAndFollowsItsConnections()
+        {
+            var db = newMap();
+            db.saveProvince(null, new ProvinceStructure { provinceNumber = "aa01", provinceName = "Gloom", provinceTerrain = "underground", provinceContinent = "Hades",
+                provinceEast = "aa02", provinceUp = "bf22" });
+            db.saveProvince(null, new ProvinceStructure { provinceNumber = "aa02", provinceTerrain = "tunnel", provinceContinent = "Hades", provinceWest = "aa01" });
+            db.saveProvince(null, new ProvinceStructure { provinceNumber = "bf22", provinceTerrain = "plain", provinceContinent = "Areth" });
+            bool editor = false;
+            using (var frm = new frmWorlds(db.DatabaseObjects, db, "hades", new ImageList(), new MapManager(db, new mapFlags())))
+            {
+                frm.Show();
+                var list = get<ListBox>(frm, "lsbLocs");
+                var pic = get<PictureBox>(frm, "pictureBox1");
+                Assert.Equal(new[] { "AA01", "AA02" }, list.Items.Cast<string>());
+                list.SelectedIndex = 0;
+                int x = (pic.Width / 35 / 2 - 1) * 35 + 10, y = (pic.Height / 35 / 2) * 35 + 10;
+                Assert.Equal(Color.Gray.ToArgb(), ((Bitmap)pic.Image).GetPixel(x + 35, y).ToArgb());
+                mouse(pic, "Move", x, y);
+                Assert.StartsWith("Gloom [AA01], underground, in Hades", get<ToolTip>(frm, "mapTooltip").GetToolTip(pic));
+                mouse(pic, "Down", x + 35, y);
+                mouse(pic, "Up", x + 35, y);
+                withForm("Province AA02", f => { editor = true; f.Close(); },
+                    () => get<ToolStripMenuItem>(frm, "viewProvinceDetailsToolStripMenuItem").PerformClick());
+                get<ToolStripMenuItem>(frm, "centerOnThisProvinceToolStripMenuItem").PerformClick();
+                Assert.Contains("[Connection from: AA02]", frm.Text);
+                get<ToolStripMenuItem>(frm, "goUpToolStripMenuItem").PerformClick();
+                Assert.StartsWith("Realm : Areth [Connection from: BF22]", frm.Text);
+            }
+            Assert.True(editor);
+        }
+
+        [Fact]
+        public void PinInnerLocationPinsTheProvincesHoldingTheChosenTypeAndUnpins()
+        {
+            var db = newMap();
+            db.saveProvince(null, new ProvinceStructure { provinceNumber = "ab03", provinceTerrain = "plain" });
+            db.saveProvince(null, new ProvinceStructure { provinceNumber = "ab05", provinceTerrain = "plain" });
+            db.saveInnerLocation(new InnerLocationStructure { innrLocationNumber = "c12", innrLocationType = "castle", provinceCoords = "ab03" }, null);
+            var map = new MapManager(db, new mapFlags());
+            map.setMapZoom(10, 10, 0, 0);
+            var pins = new ImageList();
+            var blue = new Bitmap(16, 16);
+            Graphics.FromImage(blue).Clear(Color.Blue);
+            pins.Images.Add("bluePin.png", blue);
+            var shot = new Bitmap(200, 200);
+            Func<int, Color> tile = x => shot.GetPixel(x * 20 + 10, 30);
+            using (var pic = new PictureBox { Size = shot.Size })
+            using (var frm = new frmPinInnerLocation(map, pic, Graphics.FromImage(shot), pins))
+            {
+                withForm("Pin on map", f =>
+                {
+                    frm.lstInnerTypes.SelectedItem = "Castle";
+                    get<ToolStripMenuItem>(frm, "OkToolMenuOption").PerformClick();
+                }, () => Assert.Equal(DialogResult.OK, frm.ShowDialog()));
+                frm.applyPins();
+                Assert.Equal(new[] { Color.Blue.ToArgb(), 0 }, new[] { tile(3).ToArgb(), tile(5).ToArgb() });
+                withForm("Pin on map", f =>
+                {
+                    get<Button>(frm, "button1").PerformClick();
+                    get<ToolStripMenuItem>(frm, "ExitToolStripMenuItem").PerformClick();
+                }, () => frm.ShowDialog());
+                Graphics.FromImage(shot).Clear(Color.Empty);
+                frm.applyPins();
+                Assert.Equal(0, tile(3).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FIGHTSimulatorConvertsTwoStacksAndRunsTheStandIn()
+        {
+            using (var frm = new frmFIGHTSimulator())
+            {
+                frm.Show();
+                get<RichTextBox>(frm, "richTxtPasteStack").Text = "Osswid [5678], with five peasants, two soldiers\n*\nGerrik [2345], with ten archers";
+                get<CheckBox>(frm, "chkRaining").Checked = true;
+                get<TextBox>(frm, "txtFights").Text = "50";
+                get<Button>(frm, "button1").PerformClick();
+                Assert.Equal(" n@0[p5 s2] *  n@0[ar10] -e -r -n50", get<RichTextBox>(frm, "richTxtConvertedStack").Text);
+                Assert.Equal(1, DialogAnswer.Run(() => get<Button>(frm, "button3").PerformClick(), "OK"));
+                Assert.Contains("Fights: 50", get<RichTextBox>(frm, "richTextResults").Text);
+                bool shown = false;
+                get<TabControl>(frm, "tabControl2").SelectedIndex = 0;
+                withForm("FIGHT Instructions and Examples", f => { shown = true; f.Close(); }, () => get<Button>(frm, "button2").PerformClick());
+                Assert.True(shown);
             }
         }
     }

@@ -6,7 +6,7 @@ namespace MapViewerV2.database
 {
     public partial class frmLoadTemplate : Form
     {
-        private string templateFolder = Path.Combine(Application.StartupPath, "Resources");
+        private string templateFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
         public string selectionFile = "";
 
         public frmLoadTemplate()

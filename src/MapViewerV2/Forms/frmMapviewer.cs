@@ -205,7 +205,7 @@ namespace MapViewerV2.Forms
             mapMenu.DropDownItems.Add("Sea chart", (this.mpM == null ? null : (this.mpM.isMapSea() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapSea);
             mapMenu.DropDownItems.Add(new ToolStripSeparator());
             mapMenu.DropDownItems.Add("RPG Map", (this.mpM == null ? null : (this.mpM.isMapPRG() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapRpg);
-            mapMenu.DropDownItems.Add("Cartoon texture Map", (this.mpM == null ? null : (this.mpM.isMapPRG() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapCartoon);
+            mapMenu.DropDownItems.Add("Cartoon texture Map", (this.mpM == null ? null : (this.mpM.isMapCartoonTexture() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapCartoon);
             mapMenu.DropDownItems.Add("Color Surface Map", (this.mpM == null ? null : (this.mpM.isMapColor() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapColors);
             viewMenu.DropDownItems.Add(mapMenu);
 
@@ -281,10 +281,10 @@ namespace MapViewerV2.Forms
             pic_rps.Image = imageList1.Images["forest1_rpg.png"];
 
             //Initialize Landscape Map
-            pic_landscape.Image = new Bitmap(Application.StartupPath + @"\Resources\PlayerTexture\forestTexture.jpg");
+            pic_landscape.Image = new Bitmap(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "PlayerTexture", "forestTexture.jpg"));
 
             //Initialize Cartoon Map
-            pic_cartoon.Image = new Bitmap(Application.StartupPath + @"\Resources\CartoonTexture\forestTexture.jpg");
+            pic_cartoon.Image = new Bitmap(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "CartoonTexture", "forestTexture.jpg"));
 
             this.mainMenuStrip.Items.Add("Exit", null, this.exitApp);
 
@@ -540,7 +540,7 @@ namespace MapViewerV2.Forms
             this.switchMapOptionIcons(false, false);
             if (this.myMapFlags.isAllDisabled())
             {
-                ((ToolStripMenuItem)sender).GetCurrentParent().Items[0].Image = this.imageList1.Images["tick-icon.png"];
+                ((ToolStripMenuItem)sender).Owner.Items[0].Image = this.imageList1.Images["tick-icon.png"];
             }
         }
         private void changeDisplayNoblesSeenHere(object sender, EventArgs e)

@@ -60,8 +60,8 @@ namespace MapViewerV2.MapFunctions
                 {
                     exitLoop = true;
                     if(tipoTexture.Equals(normalTexture))
-                        return new Bitmap(Application.StartupPath + "\\Resources\\PlayerTexture\\" + pathFound);
-                    else return new Bitmap(Application.StartupPath + "\\Resources\\CartoonTexture\\" + pathFound);
+                        return new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "PlayerTexture", pathFound));
+                    else return new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "CartoonTexture", pathFound));
                 }
                 catch
                 {
@@ -594,7 +594,7 @@ namespace MapViewerV2.MapFunctions
                     else if (hasOceanEast && hasOceanWest)
                     {
                         if (!hasBoat) pathFound += "oceanWestEastCoastIsle1.png";
-                        else pathFound += "shipooceanWestEastCoastIsle1.png";
+                        else pathFound += "ShipOceanWestEastCoastIsle1.png";
                     }
                     else if (hasOceanWest)
                     {

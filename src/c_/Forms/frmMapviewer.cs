@@ -58,7 +58,7 @@ namespace MapViewerV2.Forms
       if (!sender.GetType().Equals(typeof(ToolStripMenuItem)))
         return;
 
-      foreach (object curItem in ((ToolStripMenuItem)sender).GetCurrentParent().Items)
+      foreach (object curItem in ((ToolStripMenuItem)sender).Owner.Items)
       {
         if (curItem.GetType().Name.Equals("ToolStripMenuItem"))
         {
@@ -78,7 +78,7 @@ namespace MapViewerV2.Forms
     private void changeMapLandscape(Object sender, EventArgs e)
     {
       myMapFlags.mapType = 1;
-      switchMapIcons(8, true);
+      switchMapIcons(1, true);
       switchMenuTick(sender);
     }
 

@@ -347,7 +347,7 @@ namespace MapViewerV2.Forms.CombateSimulatorFight
 
             this.Cursor = Cursors.WaitCursor;
 
-            string filePath = System.IO.Path.Combine(Application.StartupPath, "Resources", "FIGHT", "FIGHT.exe");
+            string filePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "FIGHT", "FIGHT.exe");
 
             try
             {
@@ -359,7 +359,7 @@ namespace MapViewerV2.Forms.CombateSimulatorFight
                         UseShellExecute = false,
                         RedirectStandardOutput = true,
                         CreateNoWindow = true,
-                        WorkingDirectory = System.IO.Path.Combine(Application.StartupPath, "Resources", "FIGHT")
+                        WorkingDirectory = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "FIGHT")
                     }
 
                 };
