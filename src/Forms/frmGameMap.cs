@@ -8,7 +8,7 @@ namespace MapViewerV2.Forms
     public partial class frmGameMap : Form
     {
         //the game's map pictures kept with the program
-        private string mapsFolder = Path.Combine(Application.StartupPath, "Resources", "Maps");
+        private string mapsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Maps");
 
         public frmGameMap()
         {

@@ -8,17 +8,25 @@ namespace MapViewerV2.Tests
     // file-name box and its Open/Save button clicked; a message box gets the button with the given text clicked
     public static class DialogAnswer
     {
-        // runs the action; each dialog it shows takes the next answer (a path, or a button text such as "Yes")
+        // runs the action; each dialog it shows takes the next answer (a path, or a button text such as "Yes");
+        // a dialog beyond the answers is closed and makes the run fail, instead of waiting for ever
         public static int Run(Action action, params string[] answers)
         {
             int next = 0;
+            string unexpected = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible &&
                     (f.GetType().Name == "DialogForm" || f.GetType().Name == "MessageBoxForm"));
-                if (dialog == null || next >= answers.Length)
+                if (dialog == null)
                 {
+                    return;
+                }
+                if (next >= answers.Length)
+                {
+                    unexpected = unexpected ?? string.Join(" ", allControls(dialog).Select(c => c.Text));
+                    dialog.Close();
                     return;
                 }
                 string answer = answers[next++];
@@ -41,6 +49,10 @@ namespace MapViewerV2.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+            }
+            if (unexpected != null)
+            {
+                throw new InvalidOperationException("unexpected dialog: " + unexpected);
             }
             return next;
         }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
@@ -137,25 +136,10 @@ namespace MapViewerV2.Tests
         [Fact]
         public void GameMapShowsTheMapPicturesKeptWithTheProgram()
         {
-            // under the test host the program's folder is the host's: give it the picture the build ships
-            string picture = Path.Combine(Application.StartupPath, "Resources", "Maps", "blankMap.png");
-            bool had = File.Exists(picture);
-            Directory.CreateDirectory(Path.GetDirectoryName(picture));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Maps", "blankMap.png"), picture, true);
-            try
+            using (var gameMap = new frmGameMap())
             {
-                using (var gameMap = new frmGameMap())
-                {
-                    Assert.Equal("blankMap.png", find<ComboBox>(gameMap, "cmbMaps").Text);
-                    Assert.NotNull(find<PictureBox>(gameMap, "picMap").Image);
-                }
-            }
-            finally
-            {
-                if (!had)
-                {
-                    File.Delete(picture);
-                }
+                Assert.Equal("blankMap.png", find<ComboBox>(gameMap, "cmbMaps").Text);
+                Assert.NotNull(find<PictureBox>(gameMap, "picMap").Image);
             }
         }
 

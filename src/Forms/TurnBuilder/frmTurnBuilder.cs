@@ -1349,6 +1349,7 @@ namespace MapViewerV2.Forms.TurnBuilder
 
                             int j1 = 0;
                             this.richUncontrolled.Clear();
+                            this.tblOrders.SelectedTab = this.tabPage2;
 
                             for (int j = 0; j < this.lastNobleStruct; j++)
                             {
@@ -1388,8 +1389,8 @@ namespace MapViewerV2.Forms.TurnBuilder
 
                                 // Add noble Picture
                                 PictureBox picNoble = new PictureBox();
-                                picNoble.Height = leftPanel.Panel2.Height - 13;
-                                picNoble.Width = leftPanel.Panel2.Height - 12;
+                                picNoble.Height = leftPanel.Panel2.Size.Height - 13;
+                                picNoble.Width = leftPanel.Panel2.Size.Height - 12;
                                 picNoble.Left = 14;
                                 picNoble.Top = 12;
                                 picNoble.BorderStyle = BorderStyle.FixedSingle;
@@ -1416,8 +1417,8 @@ namespace MapViewerV2.Forms.TurnBuilder
                                 var tabProvInfoTabs = new TabControl();
                                 tabProvInfoTabs.Left = picNoble.Left + picNoble.Width + 2;
                                 tabProvInfoTabs.Top = 0;
-                                tabProvInfoTabs.Width = leftPanel.Panel2.Width - picNoble.Width - picYBar.Width - 2;
-                                tabProvInfoTabs.Height = leftPanel.Panel2.Height;
+                                tabProvInfoTabs.Width = leftPanel.Panel2.Size.Width - picNoble.Width - picYBar.Width - 2;
+                                tabProvInfoTabs.Height = leftPanel.Panel2.Size.Height;
                                 tabProvInfoTabs.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right;
                                 tabProvInfoTabs.TabPages.Add("ProvInfo" + this.tabNobles.TabPages.Count, "Province Info");
                                 tabProvInfoTabs.TabPages.Add("LocInfo" + this.tabNobles.TabPages.Count, "City Info");
@@ -1603,7 +1604,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                 if (this.worldsView != null)
                 {
                     this.worldsView.handleMouseMove(e, mainBox, rtProvBackground);
-                    if (!this.worldsView.provLastSelected.Equals(string.Empty))
+                    if (!string.IsNullOrEmpty(this.worldsView.provLastSelected))
                     {
                         rtProvLocationInfo.Clear();
                         MapViewerV2.MapFunctions.locationCoord myLoc = default(MapViewerV2.MapFunctions.locationCoord);
@@ -1694,7 +1695,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                 return;
             }
 
-            if (((TabControl)sender).SelectedTab == null)
+            if (((TabControl)sender).SelectedTab == null || ((TabControl)sender).SelectedTab.Controls.Count == 0)
             {
                 return;
             }

@@ -17,8 +17,8 @@ namespace MapViewerV2.Forms.MapTools
             province = _mainDB.DatabaseObjects.Provincias.FindByXOrdYOrd(xPos, yPos);
             originalValues = province.ItemArray;
 
-            colTerrain.DataSource = _mainDB.DatabaseObjects.Terrain.DefaultView;
-            colContinent.DataSource = _mainDB.DatabaseObjects.Continentes.DefaultView;
+            colTerrain.DataSource = _mainDB.DatabaseObjects.Terrain;
+            colContinent.DataSource = _mainDB.DatabaseObjects.Continentes;
 
             DataView provinceView = new DataView(_mainDB.DatabaseObjects.Provincias, "XOrd = " + xPos + " AND YOrd = " + yPos, "", DataViewRowState.CurrentRows);
             provinceView.AllowNew = false;

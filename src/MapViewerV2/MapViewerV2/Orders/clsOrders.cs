@@ -231,7 +231,7 @@ namespace MapViewerV2.Orders
             else if (orderParams.Length > 2)
                 orderCalled.orderDesc = "Accepting " + orderParams[2].ToString() + " of item " + orderParams[1].ToString();
             else
-                orderCalled.orderDesc = "Accepting item " + orderParams[1].ToString();
+                orderCalled.orderDesc = "Accepting item " + orderParams.ElementAtOrDefault(1);
             orderCalled.orderDesc = orderCalled.orderDesc + "from " + orderParams[0].ToString();
             
             return orderCalled;
