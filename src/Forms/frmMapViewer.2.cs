@@ -85,8 +85,9 @@ namespace MapViewerV2.Forms {
     }
 
     private void unpinInnerLocationsOnMapToolStripMenuItem_Click(object sender, EventArgs e) {
-      if (newPinForm != null && newPinForm.lstInnerTypes.SelectedIndices.Count > 0) {
+      if (newPinForm != null) {
         newPinForm.lstInnerTypes.SelectedIndices.Clear();
+        newPinForm.lstCitySkills.SelectedIndices.Clear();
       }
 
       repaintMainMap();

@@ -197,7 +197,14 @@ namespace MapViewerV2.MapFunctions
                 }
             }
 
-            Process.Start(fileName);
+            try
+            {
+                Process.Start(fileName);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // no program to show it (e.g. no browser here): the file is written
+            }
         }
 
         private string describeLink(Database _currDb, DatabaseFunctions _myFunc, int _y, int _x)

@@ -158,5 +158,22 @@ namespace MapViewerV2.Tests
                 }
             }
         }
+
+        [Fact]
+        public void VisionsListNewestFirstAndChoosingOneLooksUpItsTarget()
+        {
+            DatabaseFunctions db = newMap();
+            db.saveVisionAtempt("3", "bf10", "5501", "501", "12", "A vision of Greyfell [bf10]", false);
+            db.saveVisionAtempt("5", "6112", "5501", "501", "2", "A vision of Gorn [6112]", false);
+            using (var main = new frmMapviewer())
+            using (var visions = new frmVisions(db, main))
+            {
+                visions.Show();
+                DataGridView grid = find<DataGridView>(visions, "tblVisions");
+                Assert.Equal("6112", grid.Rows[0].Cells["VisionTarget"].Value);
+                Assert.Equal(1, DialogAnswer.Run(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 1) }), "OK"));
+            }
+        }
     }
 }

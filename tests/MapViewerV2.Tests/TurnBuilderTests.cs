@@ -1,18 +1,22 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MapViewerV2.DatabaseCommon;
+using MapViewerV2.Forms;
 using MapViewerV2.Forms.Generic;
+using MapViewerV2.Forms.TurnBuilder;
 using MapViewerV2.General;
 using MapViewerV2.MapFunctions;
 using Xunit;
 
 namespace MapViewerV2.Tests
 {
-    // the order checker's rules, on the sample report parsed into a map file
+    // the turn builder's jobs through its menus, on the sample report parsed into a map file; then the order checker's rules
     public class TurnBuilderTests : IDisposable
     {
+        private const string orders = "begin xw3 \"secret\"\n\nunit xw3\n   hostile 3411\n\nunit 5012   # Osswid the Brave\n   move east\n   dance\n\nunit 4910\n   study 610\n\nend\n";
         private readonly string cfgFile = Application.CommonAppDataPath + "configSettings.xml";
         private readonly string saved = Path.GetTempFileName();
         private readonly bool had;
@@ -42,6 +46,23 @@ namespace MapViewerV2.Tests
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
         }
 
+        private static string temp(string text)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        private static T get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void click(object form, string item, params string[] answers)
+        {
+            Assert.Equal(answers.Length, DialogAnswer.Run(() => get<ToolStripMenuItem>(form, item).PerformClick(), answers));
+        }
+
         // a new map file from the template, with the sample report parsed into it as the main window parses it
         private static DatabaseFunctions map(bool parsed)
         {
@@ -61,6 +82,86 @@ namespace MapViewerV2.Tests
                 }
             }
             return new DatabaseFunctions(file);
+        }
+
+        // Tools > Turn builder on that map, then REPORT > Load latest report with the sample report
+        private static frmTurnBuilder open(DatabaseFunctions db, params string[] answers)
+        {
+            var main = new frmMapviewer();
+            var frm = new frmTurnBuilder(db, main.configHelperHd, main);
+            frm.Show();
+            click(frm, "loadLatestReportToolStripMenuItem", new[] { data("sample-report-1.txt") }.Concat(answers).ToArray());
+            return frm;
+        }
+
+        private static string[] ordersText(frmTurnBuilder frm)
+        {
+            return get<RichTextBox>(frm, "richOrders").Lines.Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
+        }
+
+        [Fact]
+        public void LatestReportGivesATabPerNobleWithItsMap()
+        {
+            var frm = open(map(true));
+            var tabs = get<TabControl>(frm, "tabNobles");
+            Assert.Equal("[xw3] Marauders, preparing turn 28", get<Label>(frm, "lblFactionName").Text);
+            Assert.Equal(new[] { "[5012] Osswid the Brave", "[7321] Berin Ashford", "[5988] Lyra the Seer" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text.Trim()));
+
+            var noble = (SplitContainer)tabs.TabPages[0].Controls[0];
+            Assert.StartsWith("unit 5012   # Osswid the Brave\n   study 610", noble.Panel2.Controls[0].Text);
+            var mapPanel = ((SplitContainer)noble.Panel1.Controls[0]).Panel2;
+            var pic = (PictureBox)mapPanel.Controls[0];
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(pic, new object[] { new MouseEventArgs(MouseButtons.Left, 1, pic.Width / 2, pic.Height / 2, 0) });
+            Assert.StartsWith("Forest, [BF33], forest, in Harn", ((TabControl)mapPanel.Controls[3]).TabPages[0].Controls[0].Text.Trim());
+
+            // another noble's tab draws his map
+            tabs.SelectedIndex = 2;
+            Assert.NotNull(((PictureBox)((SplitContainer)((SplitContainer)tabs.TabPages[2].Controls[0]).Panel1.Controls[0]).Panel2.Controls[0]).Image);
+        }
+
+        [Fact]
+        public void PreparedOrdersCompileIntoTheOrdersText()
+        {
+            var frm = open(map(true));
+            click(frm, "loadPreparedOrdersToolStripMenuItem", "Yes", temp(orders));
+            click(frm, "compileCurrentOrdersToolStripMenuItem", "OK");
+            Assert.Equal(new[] { "# Orders produced using the turn builder tool @Olympia Mapviewer", "begin xw3 \"secret\"", "unit xw3", "hostile 3411",
+                "unit 5012   # Osswid the Brave", "move east", "dance", "unit 7321   # Berin Ashford", "study 680", "unit 5988   # Lyra the Seer", "study 881",
+                "#", "# Orders for units you do not control as of now", "#", "unit 4910", "study 610", "end" }, ordersText(frm));
+        }
+
+        [Fact]
+        public void ValidateFlagsABadOrderAndPassesAGoodOne()
+        {
+            var frm = open(map(true));
+            click(frm, "loadPreparedOrdersToolStripMenuItem", "Yes", temp(orders));
+            click(frm, "validateOrdersToolStripMenuItem", "Yes", "OK");
+            var rows = get<DataGridView>(frm, "gridOrderResults").Rows.Cast<DataGridViewRow>()
+                .ToDictionary(r => r.Cells[1].Value.ToString().Trim() + r.Index, r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray());
+            var dance = rows.First(r => r.Key.StartsWith("dance")).Value;
+            var study = rows.First(r => r.Key.StartsWith("study 610")).Value;
+            Assert.Equal(new[] { "ERROR", "# ERROR :: unrecognized order :: dance" }, new[] { dance[0], dance[2] });
+            Assert.Equal(new[] { "", "# study Combat (610) defaults to 7 days", "7" }, new[] { study[0], study[2], study[4] });
+        }
+
+        [Fact]
+        public void SaveWritesTheOrdersFile()
+        {
+            var frm = open(map(true));
+            click(frm, "compileCurrentOrdersToolStripMenuItem", "OK");
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "g3Orders27.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            click(frm, "saveOrdersToFileToolStripMenuItem", file, "OK");
+            Assert.Equal(new[] { "# Orders produced using the turn builder tool @Olympia Mapviewer", "begin xw3 \"password\"", "", "unit 5012   # Osswid the Brave",
+                "study 610", "", "unit 7321   # Berin Ashford", "study 680", "", "unit 5988   # Lyra the Seer", "study 881", "", "end" }, File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void ReportNotYetParsedIsRefused()
+        {
+            var frm = open(map(false), "OK");
+            Assert.Equal(0, get<TabControl>(frm, "tabNobles").TabCount);
         }
 
         // checks each line with clsOrders: result, comment, days and priority

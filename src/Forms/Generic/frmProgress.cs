@@ -17,7 +17,7 @@ namespace MapViewerV2.Forms.Generic
 
         public void increaseProgress(int percent, string detail)
         {
-            progressBar1.Value = percent;
+            progressBar1.Value = System.Math.Max(0, System.Math.Min(progressBar1.Maximum, percent));
             lblDetail.Text = detail;
             showProgress();
         }
