@@ -197,14 +197,7 @@ namespace MapViewerV2.MapFunctions
                 }
             }
 
-            try
-            {
-                Process.Start(fileName);
-            }
-            catch (System.ComponentModel.Win32Exception)
-            {
-                // no program to show it (e.g. no browser here): the file is written
-            }
+            Process.Start(fileName);
         }
 
         private string describeLink(Database _currDb, DatabaseFunctions _myFunc, int _y, int _x)
