@@ -20,6 +20,8 @@ namespace MapViewerV2.Tests
         private readonly string cfgFile = Application.CommonAppDataPath + "configSettings.xml";
         private readonly string saved = Path.GetTempFileName();
         private readonly bool had;
+        private frmMapviewer window;
+        private frmTurnBuilder builder;
 
         public TurnBuilderTests()
         {
@@ -33,6 +35,8 @@ namespace MapViewerV2.Tests
 
         public void Dispose()
         {
+            builder?.Hide();
+            window?.Dispose();
             File.Delete(cfgFile);
             if (had)
             {
@@ -85,13 +89,13 @@ namespace MapViewerV2.Tests
         }
 
         // Tools > Turn builder on that map, then REPORT > Load latest report with the sample report
-        private static frmTurnBuilder open(DatabaseFunctions db, params string[] answers)
+        private frmTurnBuilder open(DatabaseFunctions db, params string[] answers)
         {
-            var main = new frmMapviewer();
-            var frm = new frmTurnBuilder(db, main.configHelperHd, main);
-            frm.Show();
-            click(frm, "loadLatestReportToolStripMenuItem", new[] { data("sample-report-1.txt") }.Concat(answers).ToArray());
-            return frm;
+            window = new frmMapviewer();
+            builder = new frmTurnBuilder(db, window.configHelperHd, window);
+            builder.Show();
+            click(builder, "loadLatestReportToolStripMenuItem", new[] { data("sample-report-1.txt") }.Concat(answers).ToArray());
+            return builder;
         }
 
         private static string[] ordersText(frmTurnBuilder frm)
