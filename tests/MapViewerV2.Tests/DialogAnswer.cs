@@ -69,4 +69,18 @@ namespace MapViewerV2.Tests
             }
         }
     }
+
+    // a form's parts as the tests reach them: a control by name, or a private control or menu item field
+    public static class FormParts
+    {
+        public static T find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static T get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+    }
 }

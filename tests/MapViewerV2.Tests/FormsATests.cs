@@ -11,6 +11,7 @@ using MapViewerV2.Forms.Generic;
 using MapViewerV2.Game_Entities;
 using MapViewerV2.General;
 using Xunit;
+using static MapViewerV2.Tests.FormParts;
 
 namespace MapViewerV2.Tests
 {
@@ -34,10 +35,6 @@ namespace MapViewerV2.Tests
             return db;
         }
 
-        private static T find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         private static ToolStripItem menu(Form form, string menuStrip, string item)
         {

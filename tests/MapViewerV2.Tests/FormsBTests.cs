@@ -10,16 +10,13 @@ using MapViewerV2.Forms.MapTools;
 using MapViewerV2.Game_Entities;
 using MapViewerV2.MapFunctions;
 using Xunit;
+using static MapViewerV2.Tests.FormParts;
 
 namespace MapViewerV2.Tests
 {
     // the map tools' and data windows' jobs, through their own buttons
     public class FormsBTests
     {
-        private static T find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         // cells bf/bg x 10/11 as a template holds them; a land province bf10 and a sea one bf11 saved as a report would
         private static DatabaseFunctions newMap()

@@ -16,6 +16,7 @@ using MapViewerV2.Game_Entities;
 using MapViewerV2.General;
 using MapViewerV2.MapFunctions;
 using Xunit;
+using static MapViewerV2.Tests.FormParts;
 
 namespace MapViewerV2.Tests
 {
@@ -63,11 +64,6 @@ namespace MapViewerV2.Tests
             return db;
         }
 
-        // a form's private control or menu item
-        private static T get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
 
         private static object call(object target, string name, params object[] args)
         {

@@ -10,6 +10,7 @@ using MapViewerV2.Forms.TurnBuilder;
 using MapViewerV2.General;
 using MapViewerV2.MapFunctions;
 using Xunit;
+using static MapViewerV2.Tests.FormParts;
 
 namespace MapViewerV2.Tests
 {
@@ -57,10 +58,6 @@ namespace MapViewerV2.Tests
             return file;
         }
 
-        private static T get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
 
         private static void click(object form, string item, params string[] answers)
         {
