@@ -35,13 +35,14 @@ namespace MapViewerV2
             displayStorms = false;
             displayTooltip = false;
             displayUserNote = false;
+            allianceMap = false;
         }
         //////////////////////////////////////////////////////////////////////////
         public bool isAllDisabled()
         {
             if (!displayBorders && !displayNobles && !displayCities && !displayQuests && !displayCiv && !displayMarketrans
                 && !displayUnexploreDProvs && !displayNobleSeenHere && !displayAllStances && !displayNobleSeenHereHostile && !displayNobleSeenHereFriendly
-                 && !displayNobleSeenHereNeutral && !displayStanceLastTurn && !displayTooltip && !displayStorms && !displayUserNote)
+                 && !displayNobleSeenHereNeutral && !displayStanceLastTurn && !displayTooltip && !displayStorms && !displayUserNote && !allianceMap)
             {
                 return true;
             }

@@ -1472,7 +1472,7 @@ namespace MapViewerV2.MapFunctions
                     if (_event.EventLineText.IndexOf("No buyer for [") > 0 ||
                     _event.EventLineText.IndexOf("] buys ") > 0)
                     {
-                        itemId = _event.EventLineText.Split('[')[1].Split(']')[0].ToString();
+                        itemId = _event.EventLineText.Split('[')[_event.EventLineText.IndexOf("] buys ") > 0 ? 2 : 1].Split(']')[0].ToString();
                         DataRow[] detectMovement = null;
                         //check for buys too
                         if (_event.EventLineText.IndexOf("[" + localNumber + "]") <= 0)

@@ -129,7 +129,7 @@ namespace MapViewerV2.General {
                             }
                         }
 
-                        foreach (dsConfig.configSettingsNewRow config in settingsDb.configSettingsNew.Rows) {
+                        foreach (dsConfig.configSettingsNewRow config in settingsDb.configSettingsNew.Select()) {
                             if (config.SettingDBName.Equals(internalMapName)) {
                                 if (config.settingID.Equals("applicationOwnerFaction")) {
                                     applicationOwnerFaction = config.SettingsValue;
@@ -191,7 +191,7 @@ namespace MapViewerV2.General {
                                                                            defaultShowOptions);
                         }
                         // Load up all valid AppSettings that might've changed since the last ReadXML:
-                        foreach (dsConfig.configSettingsNewRow updateRow in settingsDb.configSettingsNew.Rows) {
+                        foreach (dsConfig.configSettingsNewRow updateRow in settingsDb.configSettingsNew.Select()) {
                             if (_dsToSave.configSettingsNew.FindBysettingIDSettingDBName("applicationOwnerFaction",
                                                                                          updateRow.SettingDBName) ==
                                 null) {

@@ -43,8 +43,14 @@ namespace MapViewerV2.Tests
             cfg.saveScreenDefaults("1000;700", "400", "2", "101010101010", "6");
             cfg.saveDefaultCenterProcince("/maps/a.xml", "bf22");
 
+            // a map not yet in the list is opened, then added to it, as the main window does with a new map
+            var other = new configHelper(true, "/maps/new.xml");
+            other.settingsDb.lastFileUsed.AddlastFileUsedRow("/maps/new.xml", "", DateTime.Now.ToString());
+            other.saveConfig(other.settingsDb, "");
+
             var again = new configHelper(true, "/maps/a.xml");
             Assert.NotNull(again.settingsDb.lastFileUsed.FindBydatabaseName("/maps/a.xml"));
+            Assert.NotNull(again.settingsDb.lastFileUsed.FindBydatabaseName("/maps/new.xml"));
             Assert.Equal(new[] { "1000;700", "400", "2", "101010101010", "6" },
                 new[] { again.formDefaultSize, again.splitterDistance, again.defaultMapMode, again.defaultShowOptions, again.defaultZoomLevel });
             Assert.Equal("bf22", again.getDefaultCenterProcince("/MAPS/A.xml"));

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace MapViewerV2.Tests
 {
     // answers the dialogs that a job opens, as a user would: a file dialog gets the path typed into its
-    // file-name box and its Open/Save button clicked; a message box gets the button with the given text clicked
+    // file-name box and its Open/Save button clicked, or its Cancel button; a message box gets the button with the given text clicked
     public static class DialogAnswer
     {
         // runs the action; each dialog it shows takes the next answer (a path, or a button text such as "Yes");
@@ -31,7 +31,7 @@ namespace MapViewerV2.Tests
                 }
                 string answer = answers[next++];
                 var controls = allControls(dialog).ToList();
-                if (dialog.GetType().Name == "DialogForm")
+                if (dialog.GetType().Name == "DialogForm" && answer != "Cancel")
                 {
                     var nameBox = controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First();
                     nameBox.Text = answer;

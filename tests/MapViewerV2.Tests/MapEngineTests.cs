@@ -154,6 +154,12 @@ namespace MapViewerV2.Tests
                 }
                 mpM.describeLocalMarket(coords.provinceRow, grid);
                 Assert.Equal(new[] { "sell  ", "c456", "9    ", "30   " }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value + "").Take(4));
+
+                // a sale by a noble who last arrived in the city is one of its market events, under the item sold
+                var noble = new csNobleStructure { nobleNumber = "5012" };
+                db.isKnownEvent("3: Arrival at Drassa [c456].", null, noble, 5, "xw3");
+                db.isKnownEvent("9: Tollan [4431] buys 2 wood [77] from Osswid [5012] for 9 gold.", null, noble, 5, "xw3");
+                Assert.Equal("[77] wood (T:5)", mpM.describeMarketInfo(coords.provinceRow).Nodes[0].Text);
             }
         }
 
@@ -206,6 +212,8 @@ namespace MapViewerV2.Tests
             var db = new DatabaseFunctions("");
             db.getNewConnection();
             File.Delete(db.databaseName);
+            // cancel says nothing; then the file is chosen
+            DialogAnswer.Run(() => call("MapViewerV2.DatabaseHandler.MapDataHandler", "importaData", new frmProgress(), db), "Cancel");
             DialogAnswer.Run(() => call("MapViewerV2.DatabaseHandler.MapDataHandler", "importaData", new frmProgress(), db), file, "OK");
             File.Delete(file);
             Assert.Equal("Greenwood", db.getProvince("ab01").ProvinciaName);

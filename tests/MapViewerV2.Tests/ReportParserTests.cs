@@ -29,11 +29,16 @@ namespace MapViewerV2.Tests
         // parses into the map file: the file dialog takes the first answer, the prompts the others; returns the map file as saved
         static DatabaseFunctions parse(string map, params string[] answers)
         {
+            return parse(map, false, answers);
+        }
+
+        static DatabaseFunctions parse(string map, bool reportWithExtraLines, params string[] answers)
+        {
             var drawer = new DrawMap { mpM = new MapManager(new DatabaseFunctions(map), new mapFlags()) };
             using (var progress = new frmProgress())
             using (var text = new RichTextBox())
             using (var files = new ProgressBar())
-            using (var extraLines = new CheckBox())
+            using (var extraLines = new CheckBox { Checked = reportWithExtraLines })
             {
                 progress.Show();
                 Type type = typeof(DatabaseFunctions).Assembly.GetType("MapViewerV2.ReportParser.ReportParser");
@@ -139,6 +144,18 @@ namespace MapViewerV2.Tests
             Assert.Single(db.DatabaseObjects.ReportLog);
             File.Delete(map);
             File.Delete(again);
+        }
+
+        [Fact]
+        public void ReportWithExtraLinesIsReadToItsLastBlankLine()
+        {
+            string map = newMap(), doubled = Path.GetTempFileName();
+            // a blank line after each line of the report, the last one too
+            File.WriteAllText(doubled, File.ReadAllText(data("report-turn28.txt")).Replace("\n", "\n\n"));
+            DatabaseFunctions db = parse(map, true, doubled);
+            Assert.Equal("civ-3", db.getProvince("bf33").Civilization);
+            File.Delete(map);
+            File.Delete(doubled);
         }
 
         [Fact]

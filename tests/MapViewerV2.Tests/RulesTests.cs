@@ -15,9 +15,14 @@ namespace MapViewerV2.Tests
             flags.displayNobles = true;
             Assert.False(flags.isAllDisabled());
 
+            flags.displayNobles = false;
+            flags.allianceMap = true;
+            Assert.False(flags.isAllDisabled());
+
             flags.displayUserNote = true;
             flags.setNone();
             Assert.True(flags.isAllDisabled());
+            Assert.False(flags.allianceMap);
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace MapViewerV2.Tests
     // the turn builder's jobs through its menus, on the sample report parsed into a map file; then the order checker's rules
     public class TurnBuilderTests : IDisposable
     {
-        private const string orders = "begin xw3 \"secret\"\n\nunit xw3\n   hostile 3411\n\nunit 5012   # Osswid the Brave\n   move east\n   dance\n\nunit 4910\n   study 610\n\nend\n";
+        private const string orders = "begin xw3 \"secret\"\n\nunit xw3\n   hostile 3411\n\nunit 5012   # Osswid the Brave\n   move east\n   defend 3411\n   dance\n\nunit 4910\n   study 610\n\nend\n";
         private readonly string cfgFile = Application.CommonAppDataPath + "configSettings.xml";
         private readonly string saved = Path.GetTempFileName();
         private readonly bool had;
@@ -119,6 +119,9 @@ namespace MapViewerV2.Tests
             // another noble's tab draws his map
             tabs.SelectedIndex = 2;
             Assert.NotNull(((PictureBox)((SplitContainer)((SplitContainer)tabs.TabPages[2].Controls[0]).Panel1.Controls[0]).Panel2.Controls[0]).Image);
+
+            // the next turn's report, loaded in the same window, is read as turn 28, which the map doesn't hold yet
+            click(frm, "loadLatestReportToolStripMenuItem", data("report-turn28.txt"), "OK");
         }
 
         [Fact]
@@ -128,7 +131,7 @@ namespace MapViewerV2.Tests
             click(frm, "loadPreparedOrdersToolStripMenuItem", "Yes", temp(orders));
             click(frm, "compileCurrentOrdersToolStripMenuItem", "OK");
             Assert.Equal(new[] { "# Orders produced using the turn builder tool @Olympia Mapviewer", "begin xw3 \"secret\"", "unit xw3", "hostile 3411",
-                "unit 5012   # Osswid the Brave", "move east", "dance", "unit 7321   # Berin Ashford", "study 680", "unit 5988   # Lyra the Seer", "study 881",
+                "unit 5012   # Osswid the Brave", "move east", "defend 3411", "dance", "unit 7321   # Berin Ashford", "study 680", "unit 5988   # Lyra the Seer", "study 881",
                 "#", "# Orders for units you do not control as of now", "#", "unit 4910", "study 610", "end" }, ordersText(frm));
         }
 
@@ -191,7 +194,9 @@ namespace MapViewerV2.Tests
                 "True|Accepting item from 5012|0|0",
                 "True|# Give 10 of item: Gold [1] to Berin Ashford [7321]|0|1",
                 "False|# IMPORTANT :: Inconditional action - stops everything.||0",
-            }, check("unit 5012", "UNIT 5012", "buy 63 2", "buy 63 2 120 # venom", "buy 999 2 120", "accept 5012", "give 7321 1 10", "stop"));
+                "True|#|7|3",
+                "True|# Recruit peasants while possible (10 max)||3",
+            }, check("unit 5012", "UNIT 5012", "buy 63 2", "buy 63 2 120 # venom", "buy 999 2 120", "accept 5012", "give 7321 1 10", "stop", "explore# look for routes", "recruit"));
         }
 
         [Fact]

@@ -808,6 +808,7 @@ namespace MapViewerV2.Forms.TurnBuilder
 
                     if (oFile.ShowDialog() == DialogResult.OK)
                     {
+                        this.reportStruct = new clsReportStructure();
                         this.tabNobles.TabPages.Clear();
                         nextLine = string.Empty;
                         this.lstFaction.Items.Clear();
@@ -1296,7 +1297,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                                             }
 
                                             // check for faction defined / undefined stance
-                                            if (nextLine.Trim().ToLower().IndexOf("end") >= 0)
+                                            if (nextLine.Trim().ToLower().Equals("end"))
                                             {
                                                 continue;
                                             }
@@ -2019,10 +2020,10 @@ namespace MapViewerV2.Forms.TurnBuilder
 
                                         while (!strMainReport.EndOfStream && !strOrderReaderTemp.Trim().Equals(string.Empty)
                                                && strOrderReaderTemp.Trim().ToLower().IndexOf("unit ") != 0
-                                               && strOrderReaderTemp.Trim().ToLower().IndexOf("end") < 0)
+                                               && !strOrderReaderTemp.Trim().ToLower().Equals("end"))
                                         {
                                             if (!strOrderReaderTemp.Trim().Equals(string.Empty) && strOrderReaderTemp.Trim().ToLower().IndexOf("unit ") != 0
-                                                && strOrderReaderTemp.Trim().ToLower().IndexOf("end") < 0)
+                                                && !strOrderReaderTemp.Trim().ToLower().Equals("end"))
                                             {
                                                 this.newNoble[j].CharacterOrderTemplate.Items.Add("   " + strOrderReaderTemp.Trim());
                                             }
@@ -2038,7 +2039,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                             }
                             else if (strOrderReaderTemp.Trim().IndexOf("unit " + this.reportStruct.currentReportFaction.factionID) >= 0)
                             {
-                                if (strOrderReaderTemp.Trim().ToLower().IndexOf("end") < 0
+                                if (!strOrderReaderTemp.Trim().ToLower().Equals("end")
                                     && strOrderReaderTemp.Trim().ToLower().IndexOf("unit " + this.reportStruct.currentReportFaction.factionID) >= 0)
                                 {
                                     this.richTxtFactionTemplate.Text = this.richTxtFactionTemplate.Text + Environment.NewLine + strOrderReaderTemp;
@@ -2197,7 +2198,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                             lastLine = this.readNewLine(strMainReport);
 
                             // first check if this is a noble or faction header
-                            if (lastLine.Trim().ToLower().IndexOf("end") < 0)
+                            if (!lastLine.Trim().ToLower().Equals("end"))
                             {
                                 if (lastLine.Trim().ToLower().Trim().IndexOf("begin") == 0)
                                 {

@@ -895,8 +895,8 @@ namespace MapViewerV2.DatabaseHandler
 						}
 						return;
 					}
+					ClassMessages.showError("Unable to import file on the specified path");
 				}
-				ClassMessages.showError("Unable to import file on the specified path");
 			}
 		}
 	}

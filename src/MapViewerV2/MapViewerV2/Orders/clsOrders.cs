@@ -22,7 +22,7 @@ namespace MapViewerV2.Orders
 
             string _cleanString = replaceDoubleSpaces(_fullOrderLine.Replace("\t", "  ")).Trim();
             _cleanString = _cleanString.Split('#')[0];
-            orderString = _fullOrderLine.Replace("\t", "  ").Trim().Split(' ')[0];
+            orderString = _cleanString.Split(' ')[0];
             _cleanString = _cleanString.Substring(orderString.Length, _cleanString.Length - orderString.Length).Trim();
 
             if (orderString.Trim().ToLower().Equals("accept"))
@@ -1241,7 +1241,7 @@ namespace MapViewerV2.Orders
             string campParams = "";
             foreach (string param in orderParams) campParams = campParams + param + " ";
             orderCalled.orderResultText = orderCalled.orderSyntax + " " + campParams;
-            if (orderParams.Length == 0)
+            if (orderParams.Length == 0 || string.IsNullOrEmpty(orderParams[0]))
                 orderCalled.orderDesc = " # Raze the current building";
             else if (orderParams.Length == 1)
                 orderCalled.orderDesc = " # Raze building " + orderParams[0];
@@ -1264,7 +1264,7 @@ namespace MapViewerV2.Orders
             string campParams = "";
             foreach (string param in orderParams) campParams = campParams + param + " ";
             orderCalled.orderResultText = orderCalled.orderSyntax + " " + campParams;
-            if (orderParams.Length == 0)
+            if (orderParams.Length == 0 || string.IsNullOrEmpty(orderParams[0]))
                 orderCalled.orderDesc = " # Recruit peasants while possible (10 max)";
             else if (orderParams.Length == 1)
                 orderCalled.orderDesc = " # Recruit peasants for " + orderParams[0] + " days";
@@ -1287,7 +1287,7 @@ namespace MapViewerV2.Orders
             string campParams = "";
             foreach (string param in orderParams) campParams = campParams + param + " ";
             orderCalled.orderResultText = orderCalled.orderSyntax + " " + campParams;
-            if (orderParams.Length == 0)
+            if (orderParams.Length == 0 || string.IsNullOrEmpty(orderParams[0]))
                 orderCalled.orderDesc = " # Repair current building until fully fixed";
             else if (orderParams.Length == 1)
                 orderCalled.orderDesc = " # Repair current building " + (string.IsNullOrEmpty(orderParams[0]) ? "until is fully repaired" : "for " + orderParams[0] + " days");
@@ -1698,7 +1698,7 @@ namespace MapViewerV2.Orders
             string campParams = "";
             foreach (string param in orderParams) campParams = campParams + param + " ";
             orderCalled.orderResultText = orderCalled.orderSyntax + " " + campParams;
-            if (orderParams.Length == 0)
+            if (orderParams.Length == 0 || string.IsNullOrEmpty(orderParams[0]))
             {
                 orderCalled.orderDesc = " # ERROR :: " + orderCalled.orderSyntax + " :: Missing parameter :: " + orderCalled.orderConditions;
                 orderCalled.checkResult = false;
@@ -1720,7 +1720,7 @@ namespace MapViewerV2.Orders
             string campParams = "";
             foreach (string param in orderParams) campParams = campParams + param + " ";
             orderCalled.orderResultText = orderCalled.orderSyntax + " " + campParams;
-            if (orderParams.Length == 0)
+            if (orderParams.Length == 0 || string.IsNullOrEmpty(orderParams[0]))
                 orderCalled.orderDesc = " # WARNING :: Wait without conditions will loop forever until canceled";
             else
                 orderCalled.orderDesc = " # Wait for conditions to occur (" + campParams + ")";

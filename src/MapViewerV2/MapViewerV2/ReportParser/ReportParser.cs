@@ -1581,7 +1581,7 @@ namespace MapViewerV2.ReportParser
                 if (considerextraLines && newStr.Equals(""))
                 {
                     //we still want white spaces if something goes wrong and all the other blank lines are blank because its a new line or report type
-                    newStr = _strRead.ReadLine();
+                    newStr = _strRead.ReadLine() ?? "";
                 }
                 newErrorDealer.loadLinesRead("(" + rowCounter + ")" + newStr); 
                 if (newStr.Split(',').Length > 1 && newStr.IndexOf(":") < 0 && (
