@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 using MapViewerV2.DatabaseCommon;
 using MapViewerV2.MapFunctions;
@@ -15,13 +17,19 @@ namespace MapViewerV2.Forms
             bsGarrison.Sort = "TurnIDUpdate desc";
 
             //the log of the garrison selected above
-            tblGarrisonLog.DataSource = bsGarrison;
-            tblGarrisonLog.DataMember = "Garrison_GarrisonLog";
+            bsGarrison.CurrentChanged += bsGarrison_CurrentChanged;
+            bsGarrison_CurrentChanged(null, null);
         }
 
         public frmGarrisonStock(DatabaseFunctions _mainDB, locationCoord _province) : this(_mainDB)
         {
             bsGarrison.Filter = "Provinceid = " + _province.provinceRow.ProvinciaID;
+        }
+
+        private void bsGarrison_CurrentChanged(object sender, EventArgs e)
+        {
+            DataRowView garrison = bsGarrison.Current as DataRowView;
+            tblGarrisonLog.DataSource = garrison == null ? null : garrison.CreateChildView("Garrison_GarrisonLog");
         }
     }
 }

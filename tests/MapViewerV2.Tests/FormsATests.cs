@@ -231,7 +231,10 @@ namespace MapViewerV2.Tests
                     {
                         find<TextBox>(frm, "txtOwnerFaction").Text = "ab1";
                         find<TextBox>(frm, "txtReportFolder").Text = "/reports";
-                        find<TextBox>(frm, "txtZoom").Text = "6";
+                        var zoom = find<ComboBox>(frm, "cboZoom");
+                        Assert.Equal(ComboBoxStyle.DropDownList, zoom.DropDownStyle);
+                        Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, zoom.Items.Cast<string>());
+                        zoom.SelectedItem = "6";
                         find<Button>(frm, "btnOK").PerformClick();
                     });
                 }

@@ -43,7 +43,7 @@ namespace MapViewerV2.Tests
             Database d = db.DatabaseObjects;
             Database.GarrisonRow mine = d.Garrison.AddGarrisonRow("g1", db.getProvince("bf10"), 10, 5, 7, 0, "k58", 3);
             d.GarrisonLog.AddGarrisonLogRow(mine, "paid 5 gold", 3, 30, "501");
-            d.Garrison.AddGarrisonRow("g2", db.getProvince("bf11"), 20, 9, 0, 0, "k59", 3);
+            d.GarrisonLog.AddGarrisonLogRow(d.Garrison.AddGarrisonRow("g2", db.getProvince("bf11"), 20, 9, 0, 0, "k59", 4), "paid 9 gold", 4, 30, "502");
             using (var stock = new frmGarrisonStock(db, new locationCoord { provinceRow = db.getProvince("bf10") }))
             {
                 stock.Show();
@@ -55,7 +55,13 @@ namespace MapViewerV2.Tests
             using (var stock = new frmGarrisonStock(db))
             {
                 stock.Show();
-                Assert.Equal(2, find<DataGridView>(stock, "tblGarrison").Rows.Count);
+                DataGridView garrisons = find<DataGridView>(stock, "tblGarrison");
+                Assert.Equal(2, garrisons.Rows.Count);
+                // the log follows the garrison chosen
+                garrisons.CurrentCell = garrisons.Rows[1].Cells[0];
+                var log = find<DataGridView>(stock, "tblGarrisonLog");
+                Assert.Equal(1, log.Rows.Count);
+                Assert.Equal(new object[] { "k58", "paid 5 gold" }, new[] { garrisons.Rows[1].Cells["garrisonCastle"].Value, log.Rows[0].Cells["garrisonLogText"].Value });
             }
         }
 

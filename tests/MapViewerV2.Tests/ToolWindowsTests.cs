@@ -303,14 +303,12 @@ namespace MapViewerV2.Tests
             db.saveInnerLocation(new InnerLocationStructure { innrLocationNumber = "c12", innrLocationType = "castle", provinceCoords = "ab03" }, null);
             var map = new MapManager(db, new mapFlags());
             map.setMapZoom(10, 10, 0, 0);
-            var pins = new ImageList();
-            var blue = new Bitmap(16, 16);
-            Graphics.FromImage(blue).Clear(Color.Blue);
-            pins.Images.Add("bluePin.png", blue);
             var shot = new Bitmap(200, 200);
             Func<int, Color> tile = x => shot.GetPixel(x * 20 + 10, 30);
+            // the pins the main window hands the form
+            using (var main = new frmMapviewer())
             using (var pic = new PictureBox { Size = shot.Size })
-            using (var frm = new frmPinInnerLocation(map, pic, Graphics.FromImage(shot), pins))
+            using (var frm = new frmPinInnerLocation(map, pic, Graphics.FromImage(shot), main.imageListTextures))
             {
                 withForm("Pin on map", f =>
                 {
@@ -318,7 +316,8 @@ namespace MapViewerV2.Tests
                     get<ToolStripMenuItem>(frm, "OkToolMenuOption").PerformClick();
                 }, () => Assert.Equal(DialogResult.OK, frm.ShowDialog()));
                 frm.applyPins();
-                Assert.Equal(new[] { Color.Blue.ToArgb(), 0 }, new[] { tile(3).ToArgb(), tile(5).ToArgb() });
+                Assert.Equal(255, tile(3).A);
+                Assert.Equal(0, tile(5).ToArgb());
                 withForm("Pin on map", f =>
                 {
                     get<Button>(frm, "button1").PerformClick();

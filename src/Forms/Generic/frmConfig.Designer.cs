@@ -22,7 +22,7 @@ namespace MapViewerV2.Forms.Generic
             this.lblReportFolder = new System.Windows.Forms.Label();
             this.txtReportFolder = new System.Windows.Forms.TextBox();
             this.lblZoom = new System.Windows.Forms.Label();
-            this.txtZoom = new System.Windows.Forms.TextBox();
+            this.cboZoom = new System.Windows.Forms.ComboBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -76,12 +76,20 @@ namespace MapViewerV2.Forms.Generic
             this.lblZoom.Name = "lblZoom";
             this.lblZoom.Text = "Default zoom level:";
             // 
-            // txtZoom
+            // cboZoom
             // 
-            this.txtZoom.Location = new System.Drawing.Point(190, 90);
-            this.txtZoom.Name = "txtZoom";
-            this.txtZoom.Size = new System.Drawing.Size(40, 20);
-            this.txtZoom.TabIndex = 3;
+            this.cboZoom.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboZoom.Items.AddRange(new object[] {
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6"});
+            this.cboZoom.Location = new System.Drawing.Point(190, 90);
+            this.cboZoom.Name = "cboZoom";
+            this.cboZoom.Size = new System.Drawing.Size(40, 20);
+            this.cboZoom.TabIndex = 3;
             // 
             // btnOK
             // 
@@ -114,7 +122,7 @@ namespace MapViewerV2.Forms.Generic
             this.Controls.Add(this.lblReportFolder);
             this.Controls.Add(this.txtReportFolder);
             this.Controls.Add(this.lblZoom);
-            this.Controls.Add(this.txtZoom);
+            this.Controls.Add(this.cboZoom);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.Font = new System.Drawing.Font("Verdana", 8.25F);
@@ -135,7 +143,7 @@ namespace MapViewerV2.Forms.Generic
         private System.Windows.Forms.Label lblReportFolder;
         private System.Windows.Forms.TextBox txtReportFolder;
         private System.Windows.Forms.Label lblZoom;
-        private System.Windows.Forms.TextBox txtZoom;
+        private System.Windows.Forms.ComboBox cboZoom;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

@@ -19,7 +19,7 @@ namespace MapViewerV2.Forms.Generic
             txtOwnerFaction.Text = cfg.applicationOwnerFaction;
             txtOwnerName.Text = cfg.applicationOwnerName;
             txtReportFolder.Text = cfg.defaultReportFolder;
-            txtZoom.Text = cfg.defaultZoomLevel;
+            cboZoom.SelectedItem = cfg.defaultZoomLevel;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -37,8 +37,11 @@ namespace MapViewerV2.Forms.Generic
                 folderRow.SettingsValue = txtReportFolder.Text;
             }
 
-            // saveConfig writes this field into its row
-            cfg.defaultZoomLevel = txtZoom.Text;
+            // saveConfig writes this field into its row; only a level the main window offers
+            if (cboZoom.SelectedItem != null)
+            {
+                cfg.defaultZoomLevel = cboZoom.Text;
+            }
             cfg.saveConfig(cfg.settingsDb, databaseName);
         }
 
