@@ -196,7 +196,11 @@ namespace MapViewerV2.Tests
                 "False|# IMPORTANT :: Inconditional action - stops everything.||0",
                 "True|#|7|3",
                 "True|# Recruit peasants while possible (10 max)||3",
-            }, check("unit 5012", "UNIT 5012", "buy 63 2", "buy 63 2 120 # venom", "buy 999 2 120", "accept 5012", "give 7321 1 10", "stop", "explore# look for routes", "recruit"));
+                "True|# Set a different email address to appear in the player list than the one the turn reports are sent to.||0",
+                "False|# ERROR :: vis_email :: Missing parameter :: <string-new_email>||0",
+                "False|# ERROR :: unrecognized order :: vis_mail||0",
+            }, check("unit 5012", "UNIT 5012", "buy 63 2", "buy 63 2 120 # venom", "buy 999 2 120", "accept 5012", "give 7321 1 10", "stop", "explore# look for routes", "recruit",
+                "vis_email lyra@example.org", "vis_email", "vis_mail lyra@example.org"));
         }
 
         [Fact]

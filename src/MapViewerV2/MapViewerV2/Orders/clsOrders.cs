@@ -181,7 +181,7 @@ namespace MapViewerV2.Orders
                 return _unstack(_cleanString.Split(' '));
             if (orderString.Trim().ToLower().Equals("use"))
                 return _use(_cleanString.Split(' '));
-            if (orderString.Trim().ToLower().Equals("vis_mail"))
+            if (orderString.Trim().ToLower().Equals("vis_email"))
                 return _vis_email(_cleanString.Split(' '));
             if (orderString.Trim().ToLower().Equals("wait"))
                 return _wait(_cleanString.Split(' '));
