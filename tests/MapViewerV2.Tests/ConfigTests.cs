@@ -10,28 +10,11 @@ namespace MapViewerV2.Tests
     // every test starts from no settings file; the user's file is put back afterwards
     public class ConfigTests : IDisposable
     {
-        private readonly string file = Application.CommonAppDataPath + "configSettings.xml";
-        private readonly string saved = Path.GetTempFileName();
-        private readonly bool had;
-
-        public ConfigTests()
-        {
-            had = File.Exists(file);
-            if (had)
-            {
-                File.Copy(file, saved, true);
-                File.Delete(file);
-            }
-        }
+        private readonly SettingsSetAside settings = new SettingsSetAside();
 
         public void Dispose()
         {
-            File.Delete(file);
-            if (had)
-            {
-                File.Copy(saved, file);
-            }
-            File.Delete(saved);
+            settings.Dispose();
         }
 
         [Fact]

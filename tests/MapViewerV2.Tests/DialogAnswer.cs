@@ -83,4 +83,25 @@ namespace MapViewerV2.Tests
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
     }
+
+    // the user's settings file, set aside so that a test starts from none, and put back when disposed
+    public sealed class SettingsSetAside : IDisposable
+    {
+        public static readonly string File = Application.CommonAppDataPath + "configSettings.xml";
+        private readonly byte[] saved = System.IO.File.Exists(File) ? System.IO.File.ReadAllBytes(File) : null;
+
+        public SettingsSetAside()
+        {
+            System.IO.File.Delete(File);
+        }
+
+        public void Dispose()
+        {
+            System.IO.File.Delete(File);
+            if (saved != null)
+            {
+                System.IO.File.WriteAllBytes(File, saved);
+            }
+        }
+    }
 }

@@ -216,13 +216,7 @@ namespace MapViewerV2.Tests
         [Fact]
         public void ConfiguredOwnerFolderAndZoomSurviveAReload()
         {
-            string file = Application.CommonAppDataPath + "configSettings.xml";
-            string saved = file + ".formsA";
-            if (File.Exists(file))
-            {
-                File.Move(file, saved);
-            }
-            try
+            using (new SettingsSetAside())
             {
                 var cfg = new configHelper(true, "/maps/a.xml");
                 using (var frm = new frmConfig(cfg, "/maps/a.xml"))
@@ -240,14 +234,6 @@ namespace MapViewerV2.Tests
                 }
                 cfg.loadConfig("/maps/a.xml");
                 Assert.Equal(new[] { "ab1", "/reports", "6" }, new[] { cfg.applicationOwnerFaction, cfg.defaultReportFolder, cfg.defaultZoomLevel });
-            }
-            finally
-            {
-                File.Delete(file);
-                if (File.Exists(saved))
-                {
-                    File.Move(saved, file);
-                }
             }
         }
     }

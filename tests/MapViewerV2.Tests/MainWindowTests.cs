@@ -15,25 +15,16 @@ namespace MapViewerV2.Tests
     // the main window as Program starts it, used through its menus, buttons and map; settings saved and restored
     public class MainWindowTests : IDisposable
     {
-        static readonly string settings = Application.CommonAppDataPath + "configSettings.xml";
-        readonly byte[] savedSettings = File.Exists(settings) ? File.ReadAllBytes(settings) : null;
+        static readonly string settings = SettingsSetAside.File;
+        readonly SettingsSetAside setAside = new SettingsSetAside();
         readonly List<string> files = new List<string>();
         frmMapviewer window;
-
-        public MainWindowTests()
-        {
-            File.Delete(settings);
-        }
 
         public void Dispose()
         {
             window?.Dispose();
             files.ForEach(File.Delete);
-            File.Delete(settings);
-            if (savedSettings != null)
-            {
-                File.WriteAllBytes(settings, savedSettings);
-            }
+            setAside.Dispose();
         }
 
         T find<T>(string name) where T : Control

@@ -23,28 +23,12 @@ namespace MapViewerV2.Tests
     // the tool windows' jobs, through their own menus and buttons; temp maps are deleted and the settings file put back
     public class ToolWindowsTests : IDisposable
     {
-        private readonly string cfgFile = Application.CommonAppDataPath + "configSettings.xml";
-        private readonly string saved = Path.GetTempFileName();
-        private readonly bool had;
+        private readonly SettingsSetAside settings = new SettingsSetAside();
         private readonly List<string> files = new List<string>();
-
-        public ToolWindowsTests()
-        {
-            had = File.Exists(cfgFile);
-            if (had)
-            {
-                File.Copy(cfgFile, saved, true);
-            }
-        }
 
         public void Dispose()
         {
-            File.Delete(cfgFile);
-            if (had)
-            {
-                File.Copy(saved, cfgFile);
-            }
-            files.Add(saved);
+            settings.Dispose();
             files.ForEach(File.Delete);
         }
 

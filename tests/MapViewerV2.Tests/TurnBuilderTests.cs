@@ -18,32 +18,15 @@ namespace MapViewerV2.Tests
     public class TurnBuilderTests : IDisposable
     {
         private const string orders = "begin xw3 \"secret\"\n\nunit xw3\n   hostile 3411\n\nunit 5012   # Osswid the Brave\n   move east\n   defend 3411\n   dance\n\nunit 4910\n   study 610\n\nend\n";
-        private readonly string cfgFile = Application.CommonAppDataPath + "configSettings.xml";
-        private readonly string saved = Path.GetTempFileName();
-        private readonly bool had;
+        private readonly SettingsSetAside settings = new SettingsSetAside();
         private frmMapviewer window;
         private frmTurnBuilder builder;
-
-        public TurnBuilderTests()
-        {
-            had = File.Exists(cfgFile);
-            if (had)
-            {
-                File.Copy(cfgFile, saved, true);
-            }
-            File.Delete(cfgFile);
-        }
 
         public void Dispose()
         {
             builder?.Hide();
             window?.Dispose();
-            File.Delete(cfgFile);
-            if (had)
-            {
-                File.Copy(saved, cfgFile);
-            }
-            File.Delete(saved);
+            settings.Dispose();
         }
 
         private static string data(string name)
