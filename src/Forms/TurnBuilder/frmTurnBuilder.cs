@@ -134,6 +134,8 @@ namespace MapViewerV2.Forms.TurnBuilder
 
 
             this.reportStruct.Dispose();
+
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
@@ -576,7 +578,7 @@ namespace MapViewerV2.Forms.TurnBuilder
             // 
             // skillHelp
             // 
-            this.skillHelp.HelpNamespace = "C:\\ZenteDex\\OLYMPIA\\MAPVIEWERV2\\MapViewerV2\\MapViewerV2\\Help\\Olympia Game.chm";
+            this.skillHelp.HelpNamespace = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Help", "Olympia Game.chm");
             // 
             // ctxOrderHelper
             // 
@@ -891,7 +893,7 @@ namespace MapViewerV2.Forms.TurnBuilder
                                         }
                                         else
                                         {
-                                            this.reportStruct.gameName = nextLine.Split(new[] { ' ' })[1];
+                                            this.reportStruct.gameName = nextLine.Split(new[] { ' ' }).Skip(1).FirstOrDefault() ?? string.Empty;
                                         }
                                     }
 
