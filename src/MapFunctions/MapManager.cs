@@ -112,7 +112,8 @@ namespace MapViewerV2.MapFunctions
             int _newZoom = 0;
             try
             {
-                int.TryParse(newZoom, out _newZoom);
+                if (!int.TryParse(newZoom, out _newZoom))
+                    _newZoom = defaultZoomLevel;
             }
             catch
             {
@@ -1164,6 +1165,8 @@ namespace MapViewerV2.MapFunctions
                 foreach (DataRow currentResult in _results)
                 {
                     InnerLocationsRow _currentInner = (InnerLocationsRow)currentResult;
+                    if (_currentInner.Innerlocalid.Equals(currentInnerLoc.Innerlocalid))
+                        continue;
                     #region Check up and down inside
 
                     if (!_currentInner.FactionsKnow.IndexOf(configHelperHd.applicationOwnerFaction).Equals(-1) ||
@@ -1308,19 +1311,19 @@ namespace MapViewerV2.MapFunctions
 
                     if (!_currentInner.IsLocalLocationIDNull() &&
                               _currentInner.LocalLocationID == _provCurrent.GetLocalsRows()[0].LocalID &&
-                              !_currentInner.UpTo.Equals(""))
+                              (!_currentInner.UpTo.Equals("") || !_currentInner.DownTo.Equals("")))
 
                     {
                         #region Regions details paths Up inside loc
 
 
-                        if (mainDB.getInnerLocation(_currentInner.UpTo) != null)
+                        if (!_currentInner.UpTo.Equals("") && mainDB.getInnerLocation(_currentInner.UpTo) != null)
                         {
                             output += "          [Inside: " + _currentInner.LocalNumber + "] Up, to " +
                                     describeFullInnerLocation(mainDB.getInnerLocation(_currentInner.UpTo));
                            
                         }
-                        else
+                        else if (!_currentInner.UpTo.Equals(""))
                         {
                             _currXord = mainDB.getCellXID(null, _currentInner.UpTo.Trim().Trim().Substring(2, 2));
                             _currYord = mainDB.getCellYID(null, _currentInner.UpTo.Trim().Trim().Substring(0, 2));
@@ -1460,7 +1463,8 @@ namespace MapViewerV2.MapFunctions
                 return null;
             }
             TreeNode output = new TreeNode("Market transactions");
-            int maxTurn = (int)mainDB.DatabaseObjects.MarketTransactions.Compute("max(turnNo)", "");
+            object maxTurnValue = mainDB.DatabaseObjects.MarketTransactions.Compute("max(turnNo)", "");
+            int maxTurn = maxTurnValue == DBNull.Value ? 0 : (int)maxTurnValue;
             string localNumber = _provCurrent.GetLocalsRows()[0].LocalNumber;
             string itemId = "";
             foreach (DataRow _currentNode in mainDB.DatabaseObjects.CharacterKnownEvent.Select("EventType = 'Trade' and EventTurn >= " + (maxTurn - 50)))
@@ -2458,10 +2462,10 @@ namespace MapViewerV2.MapFunctions
             {
 
                 provInfo += System.Environment.NewLine;
-                provInfo += "North is " + (displayThisProv.NorthImpassable ? "impassable" : "passable") + System.Environment.NewLine;
-                provInfo += "East is " + (displayThisProv.EastImpassable ? "impassable" : "passable") + System.Environment.NewLine;
-                provInfo += "South is " + (displayThisProv.SouthImpassable ? "impassable" : "passable") + System.Environment.NewLine;
-                provInfo += "West is " + (displayThisProv.WestImpassable ? "impassable" : "passable") + System.Environment.NewLine;
+                provInfo += "North is " + (!displayThisProv.IsNorthImpassableNull() && displayThisProv.NorthImpassable ? "impassable" : "passable") + System.Environment.NewLine;
+                provInfo += "East is " + (!displayThisProv.IsEastImpassableNull() && displayThisProv.EastImpassable ? "impassable" : "passable") + System.Environment.NewLine;
+                provInfo += "South is " + (!displayThisProv.IsSouthImpassableNull() && displayThisProv.SouthImpassable ? "impassable" : "passable") + System.Environment.NewLine;
+                provInfo += "West is " + (!displayThisProv.IsWestImpassableNull() && displayThisProv.WestImpassable ? "impassable" : "passable") + System.Environment.NewLine;
                 provInfo += showProvSpecialConnectors(displayThisProv);
                 provInfo += describeProvInnerLoc(displayThisProv,false);
                 provInfo += describePassage(displayThisProv, null);
