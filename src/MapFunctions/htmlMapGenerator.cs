@@ -321,9 +321,11 @@ namespace MapViewerV2.MapFunctions
                         }
                         else
                         {
+                            if (targetDestination.Trim().Length < 4) { returnDescription += targetDestination + Environment.NewLine; continue; }
                             targetX = _myFunc.getCellXID(null, targetDestination.Trim().Trim().Substring(2, 2));
                             targetY = _myFunc.getCellYID(null, targetDestination.Trim().Trim().Substring(0, 2));
                             browseResults = _currDb.Provincias.Select("XOrd = " + targetX + " and YOrd = " + targetY);
+                            if (browseResults.Length == 0) { returnDescription += targetDestination + Environment.NewLine; continue; }
                             returnDescription += ((Database.ProvinciasRow)browseResults[0]).TerrainRow.TerrainDescription;
                             returnDescription = returnDescription + " [" + ((Database.ProvinciasRow)browseResults[0]).CellsYRow.Cellordery +
                                 ((Database.ProvinciasRow)browseResults[0]).CellsXRow.Cellorderx + "]";
