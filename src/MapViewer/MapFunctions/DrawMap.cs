@@ -551,6 +551,7 @@ namespace MapViewerV2.MapFunctions
                                                   tmpM.originRect = MapManager.getRectangle((xCount - mpM.getXStart()) * widthSize + xOffset / 2 + widthSize / 7, (yCount - mpM.getYStart()) * heightSize + yOffset / 2 + heightSize / 4, widthSize / 3, heightSize / 3); ;
                                                   tmpM.originString = "S";
                                                   marketIndex++;
+                                                  if (marketIndex >= MarketList.Length) { Array.Resize(ref MarketList, MarketList.Length * 2); }
                                                   MarketList[marketIndex] = tmpM;
                                               }
                                           }
@@ -588,6 +589,7 @@ namespace MapViewerV2.MapFunctions
                                                   tmpM.originRect = MapManager.getRectangle((xCount - mpM.getXStart()) * widthSize + xOffset / 2 + 4 * (widthSize / 7), (yCount - mpM.getYStart()) * heightSize + yOffset / 2 + heightSize / 4, widthSize / 3, heightSize / 3); ;
                                                   tmpM.originString = "B";
                                                   marketIndex++;
+                                                  if (marketIndex >= MarketList.Length) { Array.Resize(ref MarketList, MarketList.Length * 2); }
                                                   MarketList[marketIndex] = tmpM;
                                               }
                                           }
