@@ -235,6 +235,7 @@ namespace MapViewerV2.General {
                         }
                         settingsDb.AcceptChanges();
                         _dsToSave.WriteXml(swSaveFile.BaseStream);
+                        swSaveFile.Close();
 
                         loadConfig(internalMapName);
                     } catch {
