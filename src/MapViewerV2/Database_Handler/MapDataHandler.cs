@@ -454,7 +454,7 @@ namespace MapViewerV2.DatabaseHandler
 							num = 1;
 							foreach (Database.TerrainRow row9 in database.Terrain.Rows)
 							{
-								if (!row9.TerrainDescription.ToLower().Equals("hades") && !row9.TerrainDescription.ToLower().Equals("cloudland") && !row9.TerrainDescription.ToLower().Equals("faery") && !row9.TerrainDescription.ToLower().Equals("Subworld") && _database.DatabaseObjects.Terrain.Select("TerrainDescription = '" + escapeFilterValue(row9.TerrainDescription) + "'").Length == 0)
+								if (!row9.TerrainDescription.ToLower().Equals("hades") && !row9.TerrainDescription.ToLower().Equals("cloudland") && !row9.TerrainDescription.ToLower().Equals("faery") && !row9.TerrainDescription.ToLower().Equals("subworld") && _database.DatabaseObjects.Terrain.Select("TerrainDescription = '" + escapeFilterValue(row9.TerrainDescription) + "'").Length == 0)
 								{
 									_database.DatabaseObjects.Terrain.AddTerrainRow(row9.TerrainDescription, row9.TerrCode, row9.TerrainMovement, row9.TerrainColor);
 								}
@@ -530,7 +530,6 @@ namespace MapViewerV2.DatabaseHandler
 								{
 									provinceStructure.provinceSouth = row11.SouthOpen;
 								}
-								provinceStructure.provinceSouth = row11.SouthOpen;
 								provinceStructure.NorthImpassable = (row11.IsNorthImpassableNull() ? "" : (row11.NorthImpassable ? "Y" : "N"));
 								provinceStructure.SouthImpassable = (row11.IsSouthImpassableNull() ? "" : (row11.SouthImpassable ? "Y" : "N"));
 								provinceStructure.EastImpassable = (row11.IsEastImpassableNull() ? "" : (row11.EastImpassable ? "Y" : "N"));
