@@ -78,7 +78,8 @@ namespace MapViewerV2.Forms.MapTools
 
                                     if (terrTypes.Contains(";"+rSkill.InnerTypesRow.TerrainDescription.ToLower()+";")) { 
 
-                                        objGraphics.DrawImage(new Bitmap(imageListTextures.Images["bluePin.png"]), MapFunctions.MapManager.getRectangle((cx - mpM.getXStart()) * tileWidth + diffX / 2 + tileWidth / 10, (cy - mpM.getYStart()) * tileHeight + diffY / 2, tileWidth, tileHeight));
+                                        using (Bitmap pinBitmap = new Bitmap(imageListTextures.Images["bluePin.png"]))
+                                            objGraphics.DrawImage(pinBitmap, MapFunctions.MapManager.getRectangle((cx - mpM.getXStart()) * tileWidth + diffX / 2 + tileWidth / 10, (cy - mpM.getYStart()) * tileHeight + diffY / 2, tileWidth, tileHeight));
                                         break;
                                     }
 
@@ -91,7 +92,8 @@ namespace MapViewerV2.Forms.MapTools
 
                                         if (citySkills.Contains(";"+rSkill.SkillsRow.SkillNo+";")) { 
 
-                                            objGraphics.DrawImage(new Bitmap(imageListTextures.Images["bluePin.png"]), MapFunctions.MapManager.getRectangle((cx - mpM.getXStart()) * tileWidth + diffX / 2 + tileWidth / 10, (cy - mpM.getYStart()) * tileHeight + diffY / 2, tileWidth, tileHeight));
+                                            using (Bitmap pinBitmap = new Bitmap(imageListTextures.Images["bluePin.png"]))
+                                                objGraphics.DrawImage(pinBitmap, MapFunctions.MapManager.getRectangle((cx - mpM.getXStart()) * tileWidth + diffX / 2 + tileWidth / 10, (cy - mpM.getYStart()) * tileHeight + diffY / 2, tileWidth, tileHeight));
                                             break;
                                         }
 
