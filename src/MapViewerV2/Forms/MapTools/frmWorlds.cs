@@ -99,7 +99,7 @@ namespace MapViewerV2.Forms.MapTools
                 {
                     DatabaseCommon.Database.ProvinciasRow p = (DatabaseCommon.Database.ProvinciasRow)obj;
                     if ((p.ContinentesRow != null && p.ContinentesRow.ContDescription.ToLower() == _beginProv)
-                        || (_beginProv.Equals("hades") && p.ContinentesRow.ContDescription.ToLower().Equals("subworld")))
+                        || (_beginProv.Equals("hades") && p.ContinentesRow != null && p.ContinentesRow.ContDescription.ToLower().Equals("subworld")))
                     {
                         lsbLocs.Items.Add(p.CellsYRow.Cellordery + p.CellsXRow.Cellorderx);
                     }
@@ -396,7 +396,7 @@ namespace MapViewerV2.Forms.MapTools
                     provinceDescription = dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).ProvinciaName + " [" + dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).CellsYRow.Cellordery +
                         dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).CellsXRow.Cellorderx +
                         "], " + dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).TerrainRow.TerrainDescription + ", in " +
-                        dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).ContinentesRow.ContDescription + ", " + dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).Civilization;
+                        (dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).ContinentesRow != null ? dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).ContinentesRow.ContDescription : "") + ", " + dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).Civilization;
                     provinceDescription = provinceDescription + System.Environment.NewLine + "------------------------------------------------------------";
 
                     if (dbHand.Provincias.FindByXOrdYOrd(thisCellX, thisCellY).RullersRow != null)
