@@ -65,7 +65,7 @@ namespace MapViewerV2.MapFunctions
                 }
                 catch
                 {
-                    exitLoop = false;
+                    exitLoop = true;
                 }
             } while (!exitLoop);
 
