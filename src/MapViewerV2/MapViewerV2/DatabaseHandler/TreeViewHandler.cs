@@ -554,7 +554,7 @@ namespace MapViewerV2.DatabaseHandler
                 foreach (System.Data.DataRow gal in _dbFunc.DatabaseObjects.GarrisonLog.Select("", "turnIDUpdate, garrisonLogFaction desc"))
                 {
                     glogr = (MapViewerV2.DatabaseCommon.Database.GarrisonLogRow)gal;
-                    if (!turnLog.Equals(glogr.turnIDUpdate))
+                    if (naodeTre == null || !turnLog.Equals(glogr.turnIDUpdate))
                     {
                         naodeTre = t1_app.Nodes.Add("Turn: " + glogr.turnIDUpdate);
                         turnLog = glogr.turnIDUpdate;
@@ -658,7 +658,7 @@ namespace MapViewerV2.DatabaseHandler
                 
                 foreach (MapViewerV2.DatabaseCommon.Database.SkillsRow sda in _mPm.mainDB.DatabaseObjects.Skills.Rows)
                 {
-                    if (sda.SkillMustHave != 0)
+                    if (sda.SkillMustHave != 0 && n.Nodes[sda.SkillMustHave.ToString()] != null)
                     {
                         treeNode1_2 = n.Nodes[sda.SkillMustHave.ToString()].Nodes.Add(sda.SkillNo.ToString(), "[" + sda.SkillNo + "]  " + sda.SkillName);
                     }
