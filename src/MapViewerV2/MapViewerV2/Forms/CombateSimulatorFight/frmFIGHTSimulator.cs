@@ -41,7 +41,7 @@ namespace MapViewerV2.Forms.CombateSimulatorFight
             combatInitials.Add("sp;spirit;spirits;0");
             combatInitials.Add("un;undead;undeads;0");
             combatInitials.Add("sk;skeleton;skeletons;0");
-            combatInitials.Add("b; barbarian;barbarians;0");
+            combatInitials.Add("b;barbarian;barbarians;0");
             combatInitials.Add("nz;nazgul;nazguls;0");
             combatInitials.Add("rs;ratspider;ratspiders;0");
             combatInitials.Add("ct;centaur;centaurs;0");
@@ -116,13 +116,18 @@ namespace MapViewerV2.Forms.CombateSimulatorFight
                     if (!lastPrefix.Equals("START") && lastPrefix.Length > currPrefix.Length ) //MOVE BACK
                     {
                         strResult += "]";
+                        int minDepth = lastPrefix.Length;
 
-                        for (int x = _fullStack.Count - 1; x >= 0; x--)
+                        for (int x = _fullStack.Count - 2; x >= 0; x--)
                         {
                             if (_fullStack[x].ToString().Equals("*")) break;
                             if (GetLeadingWhitespace(_fullStack[x].ToString()).Length > currPrefix.Length)
                             {
-                                strResult += "]";
+                                if (GetLeadingWhitespace(_fullStack[x].ToString()).Length < minDepth)
+                                {
+                                    strResult += "]";
+                                    minDepth = GetLeadingWhitespace(_fullStack[x].ToString()).Length;
+                                }
                             }
                             else
                                 if (GetLeadingWhitespace(_fullStack[x].ToString()).Length == currPrefix.Length)
