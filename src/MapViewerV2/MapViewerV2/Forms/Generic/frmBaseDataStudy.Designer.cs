@@ -675,8 +675,7 @@ namespace MapViewerV2.Forms.Generic
             // 
             // skillHelp
             // 
-            this.skillHelp.HelpNamespace = "C:\\Jane Doe\\OlympiaG3\\MAPVIEWERV2\\MapViewerV2\\MapViewerV2\\Help\\Olympia Game.c" +
-                "hm";
+            this.skillHelp.HelpNamespace = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Help", "Olympia Game.chm");
             // 
             // frmBaseDataStudy
             // 
