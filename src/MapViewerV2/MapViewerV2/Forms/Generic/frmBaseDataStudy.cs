@@ -186,7 +186,7 @@ namespace MapViewerV2.Forms.Generic
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-           System.IO.File.Open("//help.chm",System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
+           Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "help.chm"));
         }
 
         public void patchRingOfStonesToolStripMenuItem_Click(object sender, EventArgs e)
