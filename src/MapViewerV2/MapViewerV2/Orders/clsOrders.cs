@@ -784,7 +784,7 @@ namespace MapViewerV2.Orders
                 if (orderParams.Length == 3)
                     itemDesc = orderParams[2].ToString() + " of item: " + itemDesc;
                 else if (orderParams.Length == 4)
-                    itemDesc = "all except " + orderParams[2].ToString() + " of item: " + itemDesc;
+                    itemDesc = "all except " + orderParams[3].ToString() + " of item: " + itemDesc;
                 if (!string.IsNullOrEmpty(itemDesc))
                     orderCalled.orderDesc = " # Get " + itemDesc;
             }
@@ -833,7 +833,7 @@ namespace MapViewerV2.Orders
                 if (orderParams.Length == 3)
                     itemDesc = orderParams[2].ToString() + " of item: " + itemDesc;
                 else if (orderParams.Length == 4)
-                    itemDesc = "all except " + orderParams[2].ToString() + " of item: " + itemDesc;
+                    itemDesc = "all except " + orderParams[3].ToString() + " of item: " + itemDesc;
                 if (!string.IsNullOrEmpty(itemDesc))
                     orderCalled.orderDesc = " # Give " + itemDesc;
             }
@@ -1535,7 +1535,7 @@ namespace MapViewerV2.Orders
                     orderCalled.orderDesc = " # ERROR :: " + orderCalled.orderSyntax + " :: Item (" + orderParams[1].ToString() + ") not found :: " + orderCalled.orderConditions;
                     orderCalled.checkResult = false;
                 }
-                else if (orderParams.Length > 2)
+                else if (orderParams.Length == 2)
                 {
                     orderCalled.orderDesc = " # WARNING :: All of " + internalDatabase.getItemByNo(orderParams[1].ToString()).ItemName + " [" + internalDatabase.getItemByNo(orderParams[1].ToString()).ItemNo + "] will be taken from [" + orderParams[0].ToString() + "] :: " + orderCalled.orderConditions;
                     orderCalled.checkResult = false;
