@@ -169,7 +169,7 @@ namespace MapViewerV2.ReportParser
                                             if (lineNumber >= 0)
                                                 reportStruct.gameName = "TAG";
                                             else
-                                                reportStruct.gameName = strReadLine.Trim().Split(' ')[1].ToString();
+                                                reportStruct.gameName = strReadLine.Trim().Split(' ').Skip(1).FirstOrDefault() ?? string.Empty;
 
                                         }
                                         if (reportStruct.gameName == "TAG")
@@ -653,7 +653,7 @@ namespace MapViewerV2.ReportParser
                                                             {
                                                                 strReadLine = readNewLineTrim(strRead);
                                                             }
-                                                            if (strReadLine.Split(':').Length > 0)
+                                                            if (strReadLine.Split(':').Length > 1)
                                                             {
                                                                 strReadLine = strReadLine.Split(':')[1];
                                                             }
