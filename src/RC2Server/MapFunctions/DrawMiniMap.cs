@@ -120,6 +120,8 @@ namespace MapViewerV2.MapFunctions
 		public void changeTerrain(Graphics objSmallMap, MapManager _mpM, int _widthBounds, int _heightBounds, int newX, int newY, string newTerrain)
 		{
 			locationCoord getPos = mpMiniMap.getPointLocation(objSmallMap, _mpM, newX, newY, _widthBounds, _heightBounds, false);
+			if (_mpM.mainDB.DatabaseObjects.Provincias.FindByXOrdYOrd(getPos.xPos, getPos.yPos) == null)
+				return;
 			_mpM.mainDB.DatabaseObjects.Provincias.FindByXOrdYOrd(getPos.xPos, getPos.yPos).TerrainID = 
 				_mpM.mainDB.getTerrain(newTerrain).TerrainID;
 
@@ -151,8 +153,8 @@ namespace MapViewerV2.MapFunctions
 
 		public void MoveMinimapRemote(Graphics objSmallMap, MapManager _mpM, int _widthBounds, int _heightBounds, int newX, int newY)
 		{
-			int newWidth = (newX+xOffset/2)*widthSize;
-			int newHeight = (newY+yOffset/2)*heightSize;
+			int newWidth = newX*widthSize+xOffset/2;
+			int newHeight = newY*heightSize+yOffset/2;
 			MoveMinimap(objSmallMap, _mpM, _widthBounds, _heightBounds, newWidth, newHeight);
 		}
 
