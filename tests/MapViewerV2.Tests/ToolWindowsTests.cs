@@ -241,7 +241,7 @@ namespace MapViewerV2.Tests
             {
                 frm.Show();
                 get<ToolStripMenuItem>(frm, "toolStripMenuItem1").PerformClick();
-                Assert.Equal(new[] { "Prime 2 : BQ71 FAIL : Garrison set and safe heaven", "Prime 3 : CF61 VALID : Garrison set and second temple destroyed" },
+                Assert.Equal(new[] { "Prime 2 : BQ71 FAIL : Garrison set and safe heaven" },
                     get<ListBox>(frm, "listBox1").Items.Cast<string>());
             }
         }

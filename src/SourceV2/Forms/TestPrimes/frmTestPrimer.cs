@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using MapViewerV2.DatabaseCommon;
 
@@ -30,8 +31,8 @@ namespace MapViewerV2.Forms.TestPrimes
 
         private void runTest1()        
         {
-            xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '67'")[0];
-            yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'BS'")[0];
+            xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '67'").FirstOrDefault();
+            yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'BS'").FirstOrDefault();
 
             bool result;
             
@@ -59,7 +60,7 @@ namespace MapViewerV2.Forms.TestPrimes
                     result = false;
                 }
 
-                if (((testProv.GetGarrisonRows().Length > 0) &&
+                if (!result || ((testProv.GetGarrisonRows().Length > 0) &&
                     (testProv.GetGarrisonRows()[testProv.GetGarrisonRows().Length - 1].TurnIDUpdate == testProv.TurnIDUpdate))
                     || (testProv.GetGarrisonRows().Length == 0))
                 {
@@ -86,8 +87,8 @@ namespace MapViewerV2.Forms.TestPrimes
         private void runTest2()
         {
             testProv = null;
-            xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '71'")[0];
-            yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'BQ'")[0];
+            xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '71'").FirstOrDefault();
+            yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'BQ'").FirstOrDefault();
 
             bool result;
 
@@ -114,7 +115,7 @@ namespace MapViewerV2.Forms.TestPrimes
                     result = false;
                 }
 
-                if (testProv.GetLocalsRows().Length > 0 && testProv.GetLocalsRows()[0].ProvinciaSafe)
+                if (result && testProv.GetLocalsRows().Length > 0 && testProv.GetLocalsRows()[0].ProvinciaSafe)
                 {
                     result = true;
                 }
@@ -138,8 +139,8 @@ namespace MapViewerV2.Forms.TestPrimes
         private void runTest3()
         {
             testProv = null;
-            xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '61'")[0];
-            yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'CF'")[0];
+            xRow = (Database.CellsXRow)mainDBSearch.DatabaseObjects.CellsX.Select("cellorderx = '61'").FirstOrDefault();
+            yRow = (Database.CellsYRow)mainDBSearch.DatabaseObjects.CellsY.Select("cellordery = 'CF'").FirstOrDefault();
 
             bool result;
 
@@ -166,7 +167,7 @@ namespace MapViewerV2.Forms.TestPrimes
                     result = false;
                 }
 
-                if (testProv.GetInnerLocationsRows().Length > 0 && 
+                if (result && testProv.GetInnerLocationsRows().Length > 0 && 
                     testProv.GetLocalsRows().Length == 0 &&
                     testProv.GetInnerLocationsRows().Length == 2)
                 {
