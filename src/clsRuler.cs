@@ -145,7 +145,7 @@ namespace MapViewerV2.Game_Entities
                         {
 
                             //then create the row with these credentials
-                            rullerTempRow = _DatabaseObjects.Rullers.AddRullersRow(characterRow, innerLocationsRow, 0, rullerColor, rullerTurnID, rullerTitle);
+                            rullerTempRow = _DatabaseObjects.Rullers.AddRullersRow(characterRow, innerLocationsRow, (rullerAlianceId == -1) ? 0 : rullerAlianceId, rullerColor, rullerTurnID, rullerTitle);
                             provRuled.RullerID = rullerTempRow.RullerID;
 
                         }
