@@ -223,15 +223,26 @@ namespace MapViewerV2.Tests
         }
 
         [Fact]
+        public void CityMarketTreeIsEmptyOnAMapWithoutMarketTransactions()
+        {
+            var db = newMap();
+            db.DatabaseObjects.MarketTransactions.Clear();
+            Assert.Empty(new MapManager(db, new mapFlags()).describeMarketInfo(db.getProvince("ab01")).Nodes);
+        }
+
+        [Fact]
         public void DataTreeListsTheFactionsAndTheirCharacters()
         {
             var db = newMap();
+            // the first report's garrison log is turn 0
+            db.DatabaseObjects.GarrisonLog.AddGarrisonLogRow(db.DatabaseObjects.Garrison.AddGarrisonRow("g1", db.getProvince("ab01"), 10, 5, 7, 0, "k58", 0), "paid", 0, 30, "xw3");
             var tree = new TreeView();
             Type handler = typeof(MapManager).Assembly.GetType("MapViewerV2.DatabaseHandler.TreeViewHandler");
             handler.GetMethod("populateTreeView").Invoke(null, new object[] { tree, new MapManager(db, new mapFlags()), db, new configHelper(), false });
             TreeNode wanderers = tree.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("Factions")).Nodes.Find("xw3", true).Single();
             Assert.Equal("[xw3]  The Wanderers (Chars: 1)", wanderers.Text);
             Assert.Contains(wanderers.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "[5012] Osswid");
+            Assert.Equal("30 : g1 : paid", tree.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("Garrison Log")).Nodes[0].Nodes[0].Nodes[0].Text);
         }
     }
 }

@@ -319,11 +319,11 @@ namespace MapViewerV2.Tests
             using (var frm = new frmFIGHTSimulator())
             {
                 frm.Show();
-                get<RichTextBox>(frm, "richTxtPasteStack").Text = "Osswid [5678], with five peasants, two soldiers\n*\nGerrik [2345], with ten archers";
+                get<RichTextBox>(frm, "richTxtPasteStack").Text = "Osswid [5678], with five peasants, two soldiers\n*\nGerrik [2345], with ten archers, one barbarian";
                 get<CheckBox>(frm, "chkRaining").Checked = true;
                 get<TextBox>(frm, "txtFights").Text = "50";
                 get<Button>(frm, "button1").PerformClick();
-                Assert.Equal(" n@0[p5 s2] *  n@0[ar10] -e -r -n50", get<RichTextBox>(frm, "richTxtConvertedStack").Text);
+                Assert.Equal(" n@0[p5 s2] *  n@0[ar10 b1] -e -r -n50", get<RichTextBox>(frm, "richTxtConvertedStack").Text);
                 Assert.Equal(1, DialogAnswer.Run(() => get<Button>(frm, "button3").PerformClick(), "OK"));
                 Assert.Contains("Fights: 50", get<RichTextBox>(frm, "richTextResults").Text);
                 bool shown = false;

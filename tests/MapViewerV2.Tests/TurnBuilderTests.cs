@@ -182,8 +182,11 @@ namespace MapViewerV2.Tests
                 "True|# Set a different email address to appear in the player list than the one the turn reports are sent to.||0",
                 "False|# ERROR :: vis_email :: Missing parameter :: <string-new_email>||0",
                 "False|# ERROR :: unrecognized order :: vis_mail||0",
+                "True|# Take item (requires appropriate permissions to be active)|0|1",
+                "False|# WARNING :: All of ratspider venom [63] will be taken from [7321] :: <who-char> <what-item> <quantity-item> [quantity-have_left]|0|1",
             }, check("unit 5012", "UNIT 5012", "buy 63 2", "buy 63 2 120 # venom", "buy 999 2 120", "accept 5012", "give 7321 1 10", "stop", "explore# look for routes", "recruit",
-                "vis_email lyra@example.org", "vis_email", "vis_mail lyra@example.org"));
+                "vis_email lyra@example.org", "vis_email", "vis_mail lyra@example.org",
+                "take 7321 63 2", "take 7321 63"));
         }
 
         [Fact]
