@@ -102,8 +102,8 @@ namespace MapViewerV2.MapFunctions
 
 		public void initializeVars(MapManager _mPm)
 		{
-			int balbo = _mPm.getMapZoomx();
-			if(!balbo.Equals(0))
+			int zoomX = _mPm.getMapZoomx();
+			if(!zoomX.Equals(0))
 			{
 				if(!_mPm.getMapZoomy().Equals(0))
 				{
@@ -129,8 +129,8 @@ namespace MapViewerV2.MapFunctions
 
 		public void MoveMinimap(Graphics objSmallMap, MapManager _mpM, int _widthBounds, int _heightBounds, int newX, int newY)
 		{
-			int balbo = _mpM.getMapZoomx();
-			if(!balbo.Equals(0))
+			int zoomX = _mpM.getMapZoomx();
+			if(!zoomX.Equals(0))
 			{
 				if(!_mpM.getMapZoomy().Equals(0))
 				{

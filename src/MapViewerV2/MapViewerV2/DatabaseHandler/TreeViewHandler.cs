@@ -7,7 +7,7 @@ namespace MapViewerV2.DatabaseHandler
     {
         public static void populateTreeView(TreeView _treeView1, MapViewerV2.MapFunctions.MapManager _mPm, MapViewerV2.DatabaseCommon.DatabaseFunctions _dbFunc, MapViewerV2.General.configHelper _cfgHelper, Boolean reorderTree)
         {
-            TreeNode naodeTre = new TreeNode();
+            TreeNode childNode = new TreeNode();
             TreeNode n = new TreeNode();
             TreeNode t1_1 = new TreeNode();
             TreeNode t1_2 = new TreeNode();
@@ -339,13 +339,13 @@ namespace MapViewerV2.DatabaseHandler
                             {
                                 if (treeNode1_2.Nodes[eSkl.SkillNo + "-" + skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription] == null)
                                 {
-                                    naodeTre = treeNode1_2.Nodes.Add(eSkl.SkillNo + "-" + skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription, skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription);
+                                    childNode = treeNode1_2.Nodes.Add(eSkl.SkillNo + "-" + skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription, skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription);
                                 }
                                 else
                                 {
-                                    naodeTre = treeNode1_2.Nodes[eSkl.SkillNo + "-" + skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription];
+                                    childNode = treeNode1_2.Nodes[eSkl.SkillNo + "-" + skloc.LocalsRow.ProvinciasRow.ContinentesRow.ContDescription];
                                 }
-                                naodeTre.Nodes.Add(eSkl.SkillName + "-" + skloc.LocalsRow.LocalNumber, "[" + skloc.LocalsRow.ProvinciasRow.CellsYRow.Cellordery + skloc.LocalsRow.ProvinciasRow.CellsXRow.Cellorderx + "] [" + skloc.LocalsRow.LocalNumber + "] " + skloc.LocalsRow.LocalName);
+                                childNode.Nodes.Add(eSkl.SkillName + "-" + skloc.LocalsRow.LocalNumber, "[" + skloc.LocalsRow.ProvinciasRow.CellsYRow.Cellordery + skloc.LocalsRow.ProvinciasRow.CellsXRow.Cellorderx + "] [" + skloc.LocalsRow.LocalNumber + "] " + skloc.LocalsRow.LocalName);
                             }
                         }
                         
@@ -373,20 +373,20 @@ namespace MapViewerV2.DatabaseHandler
                                 {
                                     if (trdInts++ == 0)
                                         treeNode1_2 = trade1.Nodes.Add(eIts.ItemName + " [" + eIts.ItemNo + "]");
-                                    naodeTre = treeNode1_2.Nodes.Add(
+                                    childNode = treeNode1_2.Nodes.Add(
                                         "[Turn:" + eMtr.TurnNo + "] [" + eMtr.TransactionType + "] [In " + eMtr.LocalsRow.ProvinciasRow.CellsYRow.Cellordery + eMtr.LocalsRow.ProvinciasRow.CellsXRow.Cellorderx + "] [Local : " +
                                         eMtr.LocalsRow.LocalNumber + "] " + eMtr.LocalsRow.LocalName);
                                     if (eMtr.CharactersRow.CharacterNumber.ToLower().Equals("default"))
                                     {
-                                        naodeTre.Nodes.Add("Character: " + eMtr.CharactersRow.CharacterName);
+                                        childNode.Nodes.Add("Character: " + eMtr.CharactersRow.CharacterName);
                                     }
                                     else
                                     {
-                                        naodeTre.Nodes.Add("Character: " + eMtr.CharactersRow.CharacterName + " [" + eMtr.CharactersRow.CharacterNumber + "]");
+                                        childNode.Nodes.Add("Character: " + eMtr.CharactersRow.CharacterName + " [" + eMtr.CharactersRow.CharacterNumber + "]");
                                     }
-                                    naodeTre.Nodes.Add("Transaction: " + eMtr.TransactionType);
-                                    naodeTre.Nodes.Add("Price: " + eMtr.TransactionCost);
-                                    naodeTre.Nodes.Add("Quantity: " + eMtr.TransactionQuantity);
+                                    childNode.Nodes.Add("Transaction: " + eMtr.TransactionType);
+                                    childNode.Nodes.Add("Price: " + eMtr.TransactionCost);
+                                    childNode.Nodes.Add("Quantity: " + eMtr.TransactionQuantity);
                                 }
                             }
                         }
@@ -528,7 +528,7 @@ namespace MapViewerV2.DatabaseHandler
                         foreach (System.Data.DataRow piovalues in _dbFunc.DatabaseObjects.Provincias.Select("RullerId = " + iaaer.RullerID, "Yord, Xord"))
                         {
                             prvRow = (MapViewerV2.DatabaseCommon.Database.ProvinciasRow)piovalues;
-                            naodeTre = treeNode1_2.Nodes.Add("[" + prvRow.CellsYRow.Cellordery + prvRow.CellsXRow.Cellorderx + "]" + prvRow.ProvinciaName);
+                            childNode = treeNode1_2.Nodes.Add("[" + prvRow.CellsYRow.Cellordery + prvRow.CellsXRow.Cellorderx + "]" + prvRow.ProvinciaName);
                         }
                     }
 
@@ -550,19 +550,19 @@ namespace MapViewerV2.DatabaseHandler
                 turnLog = 0;
 
                 faLog = "";
-                naodeTre = null;
+                childNode = null;
                 foreach (System.Data.DataRow gal in _dbFunc.DatabaseObjects.GarrisonLog.Select("", "turnIDUpdate, garrisonLogFaction desc"))
                 {
                     glogr = (MapViewerV2.DatabaseCommon.Database.GarrisonLogRow)gal;
-                    if (naodeTre == null || !turnLog.Equals(glogr.turnIDUpdate))
+                    if (childNode == null || !turnLog.Equals(glogr.turnIDUpdate))
                     {
-                        naodeTre = t1_app.Nodes.Add("Turn: " + glogr.turnIDUpdate);
+                        childNode = t1_app.Nodes.Add("Turn: " + glogr.turnIDUpdate);
                         turnLog = glogr.turnIDUpdate;
                         faLog = "";
                     }
                     if (!faLog.Equals(glogr.garrisonLogFaction))
                     {
-                        grLogFa = naodeTre.Nodes.Add("Faction: " + glogr.garrisonLogFaction);
+                        grLogFa = childNode.Nodes.Add("Faction: " + glogr.garrisonLogFaction);
                         faLog = glogr.garrisonLogFaction;
                     }
                     if (grLogFa != null)
