@@ -17,7 +17,7 @@ namespace MapViewerV2.Forms
   {
     private void changeMapCartoon(Object sender, EventArgs e)
     {
-      myMapFlags.mapType = 11;
+      myMapFlags.mapType = Game_Entities.clsMapTypes.cartoonTexture;
       switchMapIcons(myMapFlags.mapType, true);
       switchMenuTick(sender);
     }
@@ -34,21 +34,21 @@ namespace MapViewerV2.Forms
 
     private void changeMapSea(Object sender, EventArgs e)
     {
-      myMapFlags.mapType = 12;
+      myMapFlags.mapType = Game_Entities.clsMapTypes.seaMap;
       switchMapIcons(myMapFlags.mapType, true);
       switchMenuTick(sender);
     }
 
     private void changeMapContinet(Object sender, EventArgs e)
     {
-      myMapFlags.mapType = 2;
+      myMapFlags.mapType = Game_Entities.clsMapTypes.continentMap;
       switchMapIcons(myMapFlags.mapType, true);
       switchMenuTick(sender);
     }
 
     private void changeMapRpg(Object sender, EventArgs e)
     {
-      myMapFlags.mapType = 8;
+      myMapFlags.mapType = Game_Entities.clsMapTypes.mapRPG;
       switchMapIcons(myMapFlags.mapType, true);
       switchMenuTick(sender);
     }
@@ -70,15 +70,15 @@ namespace MapViewerV2.Forms
 
     private void changeMapColors(Object sender, EventArgs e)
     {
-      myMapFlags.mapType = 9;
+      myMapFlags.mapType = Game_Entities.clsMapTypes.ColorMap;
       switchMapIcons(myMapFlags.mapType, true);
       switchMenuTick(sender);
     }
 
     private void changeMapLandscape(Object sender, EventArgs e)
     {
-      myMapFlags.mapType = 1;
-      switchMapIcons(1, true);
+      myMapFlags.mapType = Game_Entities.clsMapTypes.geographicMap;
+      switchMapIcons(Game_Entities.clsMapTypes.geographicMap, true);
       switchMenuTick(sender);
     }
 

@@ -157,21 +157,21 @@ namespace MapViewerV2.MapFunctions
 
         public bool isMapPRG()
         {
-            if (myMapFlags.mapType == 8)
+            if (myMapFlags.mapType == clsMapTypes.mapRPG)
                 return true;
             return false;
         }
 
         public bool isMapCartoonTexture()
         {
-            if (myMapFlags.mapType == 11)
+            if (myMapFlags.mapType == clsMapTypes.cartoonTexture)
                 return true;
             return false;
         }
 
         public bool isMapGeography()
         {
-            if (myMapFlags.mapType == 1)
+            if (myMapFlags.mapType == clsMapTypes.geographicMap)
                 return true;
             return false;
         }
@@ -184,28 +184,28 @@ namespace MapViewerV2.MapFunctions
 
         public bool isMapColor()
         {
-            if (myMapFlags.mapType == 9)
+            if (myMapFlags.mapType == clsMapTypes.ColorMap)
                 return true;
             return false;
         }
 
         public bool isMapSea()
         {
-            if (myMapFlags.mapType == 12)
+            if (myMapFlags.mapType == clsMapTypes.seaMap)
                 return true;
             return false;
         }
 
         public bool isMapContinent()
         {
-            if (myMapFlags.mapType == 2)
+            if (myMapFlags.mapType == clsMapTypes.continentMap)
                 return true;
             return false;
         }
 
         public bool isMapPolitical()
         {
-            if (myMapFlags.mapType == 3)
+            if (myMapFlags.mapType == clsMapTypes.politicalMap)
                 return true;
             return false;
         }

@@ -1727,7 +1727,7 @@ namespace MapViewerV2.Forms.TurnBuilder
             this.objGraphicsLeft = Graphics.FromImage(this.objMainBMPLeft);
 
             this.mpM = new MapViewerV2.MapFunctions.MapManager(this.mainDBSearch, new mapFlags());
-            this.mpM.myMapFlags.mapType = 1;
+            this.mpM.myMapFlags.mapType = clsMapTypes.geographicMap;
             this.mpM.myMapFlags.displayBorders = true;
             this.mpM.myMapFlags.displayNobles = true;
             this.mpM.changeZoomLevel(7);

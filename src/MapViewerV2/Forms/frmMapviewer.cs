@@ -34,7 +34,7 @@ namespace MapViewerV2.Forms
             skillHelp.HelpNamespace = @"./Help/Olympia Game.chm";
             initializePics();
             this.Text = "Olympia Mapviewer";
-            myMapFlags.mapType = 1;
+            myMapFlags.mapType = Game_Entities.clsMapTypes.geographicMap;
             myMapFlags.setNone();
             
             configHelperHd.loadConfig("");
@@ -199,7 +199,7 @@ namespace MapViewerV2.Forms
             mapMenu.Name = "Maps";
             mapMenu.Text = "&Maps";
 
-            myMapFlags.mapType = 1;
+            myMapFlags.mapType = Game_Entities.clsMapTypes.geographicMap;
             mapMenu.DropDownItems.Add("Landscape Map", this.imageList1.Images["tick-icon.png"], this.changeMapLandscape);
             mapMenu.DropDownItems.Add("Continents Map", (this.mpM == null ? null : (this.mpM.isMapContinent() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapContinet);
             mapMenu.DropDownItems.Add("Sea chart", (this.mpM == null ? null : (this.mpM.isMapSea() ? this.imageList1.Images["tick-icon.png"] : null)), this.changeMapSea);
