@@ -100,7 +100,7 @@ namespace MapViewerV2.MapFunctions
             }
             else
             {
-                using (System.Drawing.Bitmap bmProvImg = mapImageHelper.terrainTexture(textureImages, provRow,mpM, 0))
+                using (System.Drawing.Bitmap bmProvImg = mapImageHelper.terrainTexture(textureImages, provRow,mpM, mapImageHelper.normalTexture))
                 {
                     if (bmProvImg != null)
                     {
@@ -276,7 +276,7 @@ namespace MapViewerV2.MapFunctions
                                   }
                                   else if (tmpProv != null && (mpM.isMapGeography() || mpM.isMapCartoonTexture()))
                                   {
-                                      using (System.Drawing.Bitmap bmProvImg = mapImageHelper.terrainTexture(textureImages, tmpProv, mpM, ((mpM.isMapCartoonTexture())? 11:0)))
+                                      using (System.Drawing.Bitmap bmProvImg = mapImageHelper.terrainTexture(textureImages, tmpProv, mpM, ((mpM.isMapCartoonTexture())? clsMapTypes.cartoonTexture:mapImageHelper.normalTexture)))
                                       {
                                           if (bmProvImg != null)
                                           {
