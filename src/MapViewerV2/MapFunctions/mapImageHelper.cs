@@ -53,21 +53,15 @@ namespace MapViewerV2.MapFunctions
                 pathFound = pathNotFound;
             }
 
-            bool exitLoop = false;
-            do
+            try
             {
-                try
-                {
-                    exitLoop = true;
-                    if(tipoTexture.Equals(normalTexture))
-                        return new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "PlayerTexture", pathFound));
-                    else return new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "CartoonTexture", pathFound));
-                }
-                catch
-                {
-                    exitLoop = true;
-                }
-            } while (!exitLoop);
+                if(tipoTexture.Equals(normalTexture))
+                    return new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "PlayerTexture", pathFound));
+                else return new Bitmap(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "CartoonTexture", pathFound));
+            }
+            catch
+            {
+            }
 
             return null;
         }
